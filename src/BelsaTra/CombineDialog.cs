@@ -8,6 +8,7 @@ namespace BelsaTra.App
 	using System.Globalization;
     using SolidFramework.Plumbing;
     using SolidFramework.Forms;
+	using BelsaTra.App.Util;
 
 	/// <summary>
 	/// A dialog that lets the user select a list of files to combine

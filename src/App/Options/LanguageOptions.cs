@@ -152,7 +152,7 @@ namespace BelsaTra.App.Options
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LanguageOptions));
 			this.PanelLanguage = new System.Windows.Forms.Panel();
 			this.ComboBoxLanguage = new System.Windows.Forms.ComboBox();
-			this.LabelDescInterface = new BelsaTra.App.BlueLabel();
+			this.LabelDescInterface = new BelsaTra.App.Options.BlueLabel();
 			this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
 			this.PanelHeading = new System.Windows.Forms.Panel();
 			this.PictureBoxIcon = new System.Windows.Forms.PictureBox();

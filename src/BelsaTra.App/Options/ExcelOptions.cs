@@ -242,7 +242,7 @@ namespace BelsaTra.App.Options
 			this.PictureBoxCombine = new System.Windows.Forms.PictureBox();
 			this.PictureBoxConvert = new System.Windows.Forms.PictureBox();
 			this.label9 = new System.Windows.Forms.Label();
-			this.LabelNumericDesc = new BelsaTra.App.BlueLabel();
+			this.LabelNumericDesc = new BelsaTra.App.Options.BlueLabel();
 			this.LabelNumericHeader = new System.Windows.Forms.Label();
 			this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
 			this.LabelSeperator = new System.Windows.Forms.Label();
@@ -253,8 +253,8 @@ namespace BelsaTra.App.Options
 			this.LabelDecimal = new System.Windows.Forms.Label();
 			this.checkBoxAutoDelimiters = new System.Windows.Forms.CheckBox();
 			this.label7 = new System.Windows.Forms.Label();
-			this.LabelCombineDesc = new BelsaTra.App.BlueLabel();
-			this.LabelConvertDesc = new BelsaTra.App.BlueLabel();
+			this.LabelCombineDesc = new BelsaTra.App.Options.BlueLabel();
+			this.LabelConvertDesc = new BelsaTra.App.Options.BlueLabel();
 			this.LabelCombineHeader = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
 			this.LabelConvertHeader = new System.Windows.Forms.Label();

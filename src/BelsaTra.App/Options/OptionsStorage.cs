@@ -950,7 +950,7 @@ namespace BelsaTra.App.Options
             htmlSingleUsing = SolidFramework.Converters.HtmlSplittingUsing.Pages;
             htmlMultiUsing = SolidFramework.Converters.HtmlSplittingUsing.Pages;
             HtmlExactMode = false;
-            CultureInfo currentCulture = SolidFramework.Application.Instance.SystemCulture;
+            CultureInfo currentCulture = Application.Instance.SystemCulture;
             decimalSymbol = '.';
             switch (currentCulture.NumberFormat.CurrencyDecimalSeparator)
             {

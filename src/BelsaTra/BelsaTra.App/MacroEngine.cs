@@ -8,6 +8,8 @@ using SolidFramework.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using BelsaTra.App.Options;
+using BelsaTra.App.Util;
+using BelsaTra.App.Forms;
 using System.Threading;
 using System.Security.Permissions;
 using SolidFramework.Plumbing;
@@ -882,12 +884,12 @@ namespace BelsaTra.App
 								if (toolStripItem == null)
 									throw new NotImplementedException("Control not found error");
 								Invoke(new MethodBooleanArgument(SetChecked), toolStripItem, isChecked);
-								Invoke(new MethodNoArguments(Application.DoEvents));
+								Invoke(new MethodNoArguments(System.Windows.Forms.Application.DoEvents));
 							}
 							else
 							{
 								Invoke(new MethodBooleanArgument(SetChecked), control, isChecked);
-								Invoke(new MethodNoArguments(Application.DoEvents));
+								Invoke(new MethodNoArguments(System.Windows.Forms.Application.DoEvents));
 							}
 							break;
 						}
@@ -917,7 +919,7 @@ namespace BelsaTra.App
 											Thread.Sleep(1);
 										}
 										Invoke(new MethodNoArguments(toolStripButton.PerformClick));
-										Invoke(new MethodNoArguments(Application.DoEvents));
+										Invoke(new MethodNoArguments(System.Windows.Forms.Application.DoEvents));
 									}
 									else
 									{
@@ -935,7 +937,7 @@ namespace BelsaTra.App
 											}
 
 											Invoke(new MethodNoArguments(splitButton.PerformButtonClick));
-											Invoke(new MethodNoArguments(Application.DoEvents));
+											Invoke(new MethodNoArguments(System.Windows.Forms.Application.DoEvents));
 										}
 										else
 										{
@@ -953,7 +955,7 @@ namespace BelsaTra.App
 												}
 
 												Invoke(new MethodNoArguments(menuItem.PerformClick));
-												Invoke(new MethodNoArguments(Application.DoEvents));
+												Invoke(new MethodNoArguments(System.Windows.Forms.Application.DoEvents));
 											}
 											else
 												throw new NotImplementedException("Control not clickable");
@@ -975,7 +977,7 @@ namespace BelsaTra.App
 											Thread.Sleep(1);
 										}
 										Invoke(new MethodNoArguments(button.PerformClick));
-										Invoke(new MethodNoArguments(Application.DoEvents));
+										Invoke(new MethodNoArguments(System.Windows.Forms.Application.DoEvents));
 									}
 									else
 										throw new NotImplementedException("Control not clickable");
@@ -992,12 +994,12 @@ namespace BelsaTra.App
 								if (toolStripItem == null)
 									throw new NotImplementedException("Control not found error");
 								Invoke(new MethodSetterArgument(SetValue), toolStripItem, currentStep.Arguments[0]);
-								Invoke(new MethodNoArguments(Application.DoEvents));
+								Invoke(new MethodNoArguments(System.Windows.Forms.Application.DoEvents));
 							}
 							else
 							{
 								Invoke(new MethodSetterArgument(SetValue), control, currentStep.Arguments[0]);
-								Invoke(new MethodNoArguments(Application.DoEvents));
+								Invoke(new MethodNoArguments(System.Windows.Forms.Application.DoEvents));
 							}
 							break;
 						}

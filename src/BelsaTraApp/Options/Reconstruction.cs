@@ -13,7 +13,7 @@ namespace BelsaTra.App.Options
         {
             InitializeComponent();
 
-            SolidFramework.Storage.Application.Application app = SolidFramework.Storage.Application.Application.Instance;
+            Application app = Application.Instance;
             string s = string.Format(LabelRotationDesc.Text, app.ProductName);
             LabelRotationDesc.Text = s;
 

@@ -18,6 +18,7 @@ using System.Net;
 using System.Reflection;
 using SolidFramework.Plumbing;
 using BelsaTra.App.Options;
+using BelsaTra.App.Util;
 
 namespace BelsaTra.App
 {
