@@ -325,5 +325,15 @@ namespace BelsaTra.App
 			}
 			return ("http://www.pdfvendor.example/");
 		}
+		public string GetLicenseUrl() {
+			XmlNode r = doc.DocumentElement;
+			XmlNode s = r.SelectSingleNode("/Root/Support");
+			if( s != null ) {
+				XmlNode u = s.SelectSingleNode("LicenseUrl");
+				if( u != null )
+					return u.InnerText;
+			}
+			return ("http://www.belsatra.com/services/license.php");
+		}
 	}
 }

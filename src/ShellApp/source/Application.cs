@@ -57,7 +57,7 @@ namespace BelsaTra.App
 		{		
 			_instance = this;
 
-			string fullpath = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+			string fullpath = System.Windows.Forms.Application.ExecutablePath;
 			// remove a .vhost if needed (when debugger attaches, the extra .vhost is added to the product name)
 			fullpath = fullpath.Replace(".vshost","");
 			applicationpath = Path.GetDirectoryName(fullpath);
@@ -71,7 +71,7 @@ namespace BelsaTra.App
 			StringBuilder builder = new StringBuilder(product);
 			builder.Replace(" ","");
 
-			localpath = string.Format("{0}\\{1}\\{2}", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),"BelsaTra", builder.ToString());
+			localpath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BelsaTra", builder.ToString());
 
 			appdata = new ApplicationData(ApplicationPath,UserPath);
 		}
@@ -446,7 +446,7 @@ namespace BelsaTra.App
 				fullname = fullname + major;
 
 
-            string request = string.Format("http://www.belsatra.com/services/license.php?action=unlock&email={0}&code={1}&product={2}&appcode={3}&build={4}", info.email, GetCodeHash(info.code),fullname,string.Empty,app.BuildNumber);
+            string request = string.Format(AppData.GetLicenseUrl() + "?action=unlock&email={0}&code={1}&product={2}&appcode={3}&build={4}", info.email, GetCodeHash(info.code),fullname,string.Empty,app.BuildNumber);
 
 			HttpWebRequest myRequest = (HttpWebRequest)WebRequest.Create(request);
 			myRequest.UserAgent = fullname;
@@ -525,7 +525,7 @@ namespace BelsaTra.App
 				if (!fullname.EndsWith(major))
 					fullname = fullname + major;					
 
-                Uri uri = new Uri(string.Format("http://www.belsatra.com/services/license.php?build={0}&product={1}&action=execute&email={2}&code={3}", app.BuildNumber, fullname, AppData.UserEmail, this.GetCodeHash(AppData.UserCode)));
+                Uri uri = new Uri(string.Format(AppData.GetLicenseUrl() + "?build={0}&product={1}&action=execute&email={2}&code={3}", app.BuildNumber, fullname, AppData.UserEmail, this.GetCodeHash(AppData.UserCode)));
 
 				HttpWebRequest myRequest = (HttpWebRequest)WebRequest.Create(uri);
 				myRequest.UserAgent = fullname;
