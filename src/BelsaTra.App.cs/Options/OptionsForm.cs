@@ -667,7 +667,7 @@ namespace BelsaTra.App.Options
 					);
 				return;
 			}
-				OptionsStorage.Current.IsModified = true;
+				OptionsStorage.Current.Save();
 				DialogResult = DialogResult.OK;
 				Close();
 		}

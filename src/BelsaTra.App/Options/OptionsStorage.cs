@@ -1221,6 +1221,7 @@ namespace BelsaTra.App.Options
                     returnValue = ValidationMode.PdfA2A;
                     break;
                 case "PdfA2B":
+                case "PdfA2bStrict":
                     returnValue = ValidationMode.PdfA2B;
                     break;
                 case "PdfA2U":
@@ -1234,6 +1235,30 @@ namespace BelsaTra.App.Options
                     break;
                 case "PdfA3U":
                     returnValue = ValidationMode.PdfA3U;
+                    break;
+                case "PdfANone":
+                    returnValue = ValidationMode.PdfANone;
+                    break;
+                case "PdfAStrict":
+                    returnValue = ValidationMode.PdfAStrict;
+                    break;
+                case "PdfANormal":
+                    returnValue = ValidationMode.PdfANormal;
+                    break;
+                case "PdfA1aRBTaggedStrict":
+                    returnValue = ValidationMode.PdfA1aRBTaggedStrict;
+                    break;
+                case "PdfA1aRBTaggedNormal":
+                    returnValue = ValidationMode.PdfA1aRBTaggedNormal;
+                    break;
+                case "PdfA2aTaggedStrict":
+                    returnValue = ValidationMode.PdfA2aTaggedStrict;
+                    break;
+                case "PdfA2aTaggedNormal":
+                    returnValue = ValidationMode.PdfA2aTaggedNormal;
+                    break;
+                case "PdfA1bStrict":
+                    returnValue = ValidationMode.PdfA1bStrict;
                     break;
             }
             return returnValue;
@@ -1265,9 +1290,11 @@ namespace BelsaTra.App.Options
                     returnValue = ImageCompression.Mono;
                     break;
                 case "Lossless":
+                case "CCITT":
                     returnValue = ImageCompression.CCITT;
                     break;
                 case "PreserveOriginal":
+                case "Original":
                     returnValue = SolidFramework.Imaging.Plumbing.ImageCompression.Original;
                     break;
 
@@ -1287,19 +1314,27 @@ namespace BelsaTra.App.Options
                     returnValue = ImageDocumentType.Default;
                     break;
                 case "Bmp":
+                case "BMP":
+                case "Bitmap":
                     returnValue = ImageDocumentType.Bmp;
                     break;
                 case "Jpeg":
+                case "JPEG":
                     returnValue = ImageDocumentType.Jpeg;
                     break;
                 case "Png":
+                case "PNG":
                     returnValue = ImageDocumentType.Png;
                     break;
                 case "Tiff":
+                case "TIFF":
                     returnValue = ImageDocumentType.Tiff;
                     break;
                 case "Gif":
                     returnValue = ImageDocumentType.Gif;
+                    break;
+                case "Psd":
+                    returnValue = ImageDocumentType.Psd;
                     break;
             }
             return returnValue;
@@ -1317,6 +1352,7 @@ namespace BelsaTra.App.Options
                     returnValue = LineTerminator.Windows;
                     break;
                 case "OSX":
+                case "Mac":
                     returnValue = LineTerminator.OSX;
                     break;
             }
@@ -1401,12 +1437,15 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "Flowing":
+                                case "Word2007":
                                     reconstructionmode = SolidFramework.Converters.Plumbing.ReconstructionMode.Flowing;
                                     break;
                                 case "Exact":
+                                case "StylesAndFonts":
                                     reconstructionmode = SolidFramework.Converters.Plumbing.ReconstructionMode.Exact;
                                     break;
                                 case "Continuous":
+                                case "AbsoluteWordPerline":
                                     reconstructionmode = SolidFramework.Converters.Plumbing.ReconstructionMode.Continuous;
                                     break;
                                 case "Plaintext":
@@ -1427,13 +1466,16 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "Never":
+                                case "NEVER":
                                     textrecovery = SolidFramework.Converters.Plumbing.TextRecovery.Never;
                                     break;
                                 // 2.1 keyword is Default, 2.2 option should be Default
                                 case "Default":
+                                case "AUTO":
                                     textrecovery = SolidFramework.Converters.Plumbing.TextRecovery.Default;
                                     break;
                                 case "Always":
+                                case "ALWAYS":
                                     textrecovery = SolidFramework.Converters.Plumbing.TextRecovery.Always;
                                     break;
                                 // 2.1 keyword is Automatic, 2.2 option should be Default
@@ -1446,13 +1488,16 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "Never":
+                                case "NEVER":
                                     textrecoveryNSE = SolidFramework.Converters.Plumbing.TextRecoveryNSE.Never;
                                     break;
                                 case "Always":
+                                case "ALWAYS":
                                     textrecoveryNSE = SolidFramework.Converters.Plumbing.TextRecoveryNSE.Always;
                                     break;
                                 // 2.1 keyword is Default, 2.2 option should be Default
                                 case "Default":
+                                case "AUTO":
                                     textrecoveryNSE = SolidFramework.Converters.Plumbing.TextRecoveryNSE.Default;
                                     break;
                                 // 2.1 keyword is Automatic, 2.2 option should be Default
@@ -1487,6 +1532,8 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "Detect":
+                                case "Default":
+                                case "Recover":
                                     handfMode = SolidFramework.Converters.Plumbing.HeaderAndFooterMode.Default;
                                     break;
                                 case "Ignore":
@@ -1494,6 +1541,9 @@ namespace BelsaTra.App.Options
                                     break;
                                 case "Remove":
                                     handfMode = SolidFramework.Converters.Plumbing.HeaderAndFooterMode.Remove;
+                                    break;
+                                case "MoveToBody":
+                                    handfMode = SolidFramework.Converters.Plumbing.HeaderAndFooterMode.MoveToBody;
                                     break;
                             }
                             break;
@@ -1556,6 +1606,7 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "Link":
+                                case "IncludeImages":
                                     imageExport = SolidFramework.Converters.Plumbing.HtmlImages.Link;
                                     break;
                                 case "Default":
@@ -1566,6 +1617,9 @@ namespace BelsaTra.App.Options
                                     break;
                                 case "Embed":
                                     imageExport = SolidFramework.Converters.Plumbing.HtmlImages.Embed;
+                                    break;
+                                case "RemoveImages":
+                                    imageExport = SolidFramework.Converters.Plumbing.HtmlImages.RemoveImages;
                                     break;
                             }
                             break;
@@ -1579,12 +1633,15 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "SingleWithoutNavigation":
+                                case "NoNavigation":
                                     htmlNavigation = HtmlNavigation.SingleWithoutNavigation;
                                     break;
                                 case "SingleWithEmbeddedNavigation":
+                                case "SingleFrame":
                                     htmlNavigation = HtmlNavigation.SingleWithEmbeddedNavigation;
                                     break;
                                 case "SplitIntoMultipleFiles":
+                                case "Multiple":
                                     htmlNavigation = HtmlNavigation.SplitIntoMultipleFiles;
                                     break;
                             }
@@ -1679,9 +1736,11 @@ namespace BelsaTra.App.Options
                                     createFromWordBookmarks = Bookmarks.None;
                                     break;
                                 case "UseHeadings":
+                                case "Headings":
                                     createFromWordBookmarks = Bookmarks.UseHeadings;
                                     break;
                                 case "UseBookmarks":
+                                case "Bookmarks":
                                     createFromWordBookmarks = Bookmarks.UseBookmarks;
                                     break;
                             }
@@ -1714,21 +1773,27 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "One":
+                                case "OneSlide":
                                     createFromPowerPointSlidesPerPage = SlidesPerPage.One;
                                     break;
                                 case "Two":
+                                case "TwoSlides":
                                     createFromPowerPointSlidesPerPage = SlidesPerPage.Two;
                                     break;
                                 case "Three":
+                                case "ThreeSlides":
                                     createFromPowerPointSlidesPerPage = SlidesPerPage.Three;
                                     break;
                                 case "Four":
+                                case "FourSlides":
                                     createFromPowerPointSlidesPerPage = SlidesPerPage.Four;
                                     break;
                                 case "Six":
+                                case "SixSlides":
                                     createFromPowerPointSlidesPerPage = SlidesPerPage.Six;
                                     break;
                                 case "Nine":
+                                case "NineSlides":
                                     createFromPowerPointSlidesPerPage = SlidesPerPage.Nine;
                                     break;
                             }
@@ -1762,19 +1827,26 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "PageOnly":
+                                case "None":
                                     viewNavigationTab = NavigationTab.PageOnly;
                                     break;
                                 case "BookmarksAndPage":
+                                case "Bookmarks":
                                     viewNavigationTab = NavigationTab.BookmarksAndPage;
                                     break;
                                 case "ThumbnailsAndPage":
+                                case "Thumbnails":
                                     viewNavigationTab = NavigationTab.ThumbnailsAndPage;
                                     break;
                                 case "AttachmentsAndPage":
                                     viewNavigationTab = NavigationTab.AttachmentsAndPage;
                                     break;
                                 case "LayersAndPage":
+                                case "OptionalContent":
                                     viewNavigationTab = NavigationTab.LayersAndPage;
+                                    break;
+                                case "Pages":
+                                    viewNavigationTab = NavigationTab.Pages;
                                     break;
                             }
                             break;
@@ -1785,19 +1857,28 @@ namespace BelsaTra.App.Options
                                     viewPageLayout = PageLayout.SinglePage;
                                     break;
                                 case "SinglePageContinuous":
+                                case "OneColumn":
                                     viewPageLayout = PageLayout.SinglePageContinuous;
                                     break;
                                 case "TwoUpFacing":
                                     viewPageLayout = PageLayout.TwoUpFacing;
                                     break;
                                 case "TwoUpFacingContinuous":
+                                case "TwoColumnLeft":
                                     viewPageLayout = PageLayout.TwoUpFacingContinuous;
                                     break;
                                 case "TwoUpCoverPage":
                                     viewPageLayout = PageLayout.TwoUpCoverPage;
                                     break;
                                 case "TwoUpCoverPageContinuous":
+                                case "TwoColumnRight":
                                     viewPageLayout = PageLayout.TwoUpCoverPageContinuous;
+                                    break;
+                                case "None":
+                                    viewPageLayout = PageLayout.None;
+                                    break;
+                                case "Thumbnails":
+                                    viewPageLayout = PageLayout.Thumbnails;
                                     break;
                             }
                             break;
@@ -1805,9 +1886,11 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "Default":
+                                case "ActualSize":
                                     viewMagnification = PageMagnification.Default;
                                     break;
                                 case "Scaled":
+                                case "Percentage":
                                     viewMagnification = PageMagnification.Scaled;
                                     break;
                                 case "FitPage":
@@ -1853,6 +1936,8 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "Undefined":
+                                case "None":
+                                case "Disabled":
                                     securityEncryptionAlgorithm = EncryptionAlgorithm.Undefined;
                                     break;
                                 // for backwards compatibility "RC440Bit" replaced with "Acrobat3"
@@ -1860,6 +1945,7 @@ namespace BelsaTra.App.Options
                                     securityEncryptionAlgorithm = EncryptionAlgorithm.Acrobat3;
                                     break;
                                 case "Acrobat3":
+                                case "RC4_40":
                                     securityEncryptionAlgorithm = EncryptionAlgorithm.Acrobat3;
                                     break;
 
@@ -1868,6 +1954,7 @@ namespace BelsaTra.App.Options
                                     securityEncryptionAlgorithm = EncryptionAlgorithm.Acrobat5;
                                     break;
                                 case "Acrobat5":
+                                case "RC4_128":
                                     securityEncryptionAlgorithm = EncryptionAlgorithm.Acrobat5;
                                     break;
 
@@ -1875,6 +1962,7 @@ namespace BelsaTra.App.Options
                                     securityEncryptionAlgorithm = EncryptionAlgorithm.Acrobat7;
                                     break;
                                 case "Acrobat7":
+                                case "AES_128":
                                     securityEncryptionAlgorithm = EncryptionAlgorithm.Acrobat7;
                                     break;    
                                 
@@ -1906,6 +1994,7 @@ namespace BelsaTra.App.Options
                                     securityEncryptedComponents = EncryptedComponents.None;
                                     break;
                                 case "All":
+                                case "AllContents":
                                     securityEncryptedComponents = EncryptedComponents.All;
                                     break;
                                 case "AllExceptMetadata":
@@ -1932,12 +2021,15 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "None":
+                                case "NotAllowed":
                                     securityPrintingAllowed = RestrictedPrinting.None;     //RestrictedPrinting
                                     break;
                                 case "LowResolution":
+                                case "LowQualityOnly":
                                     securityPrintingAllowed = RestrictedPrinting.LowResolution;     //RestrictedPrinting
                                     break;
                                 case "HighResolution":
+                                case "AnyQualityAllowed":
                                     securityPrintingAllowed = RestrictedPrinting.HighResolution;     //RestrictedPrinting
                                     break;
                             }
@@ -1946,16 +2038,24 @@ namespace BelsaTra.App.Options
                             switch (fields[1])
                             {
                                 case "AllButExtraction":
+                                case "AllChangesExceptFileAttachments":
                                     securityChangesAllowed = RestrictedChangesAllowed.AllButExtraction;   //RestrictedChangesAllowed
                                     break;
                                 case "CommentsAndFormsAndSignature":
+                                case "AnnotationFieldChanges":
                                     securityChangesAllowed = RestrictedChangesAllowed.CommentsAndFormsAndSignature;   //RestrictedChangesAllowed
                                     break;
                                 case "FormsAndSignature":
+                                case "DesginChanges":
                                     securityChangesAllowed = RestrictedChangesAllowed.FormsAndSignature;   //RestrictedChangesAllowed
                                     break;
                                 case "InsertDeleteRotatePages":
+                                case "PageLayoutChanges":
                                     securityChangesAllowed = RestrictedChangesAllowed.InsertDeleteRotatePages;   //RestrictedChangesAllowed
+                                    break;
+                                case "None":
+                                case "NotAllowed":
+                                    securityChangesAllowed = RestrictedChangesAllowed.None;   //RestrictedChangesAllowed
                                     break;
                             }
                             break;

@@ -486,6 +486,7 @@ namespace BelsaTra.App
 
 			var t = new Thread(DoPlayWorker);
 			t.Name = "MacroEngine worker thread";
+			t.IsBackground = true;
 			t.Start(this);
 		}
 

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using BelsaTra.App.Options;
 using SolidFramework.Forms;
@@ -6,7 +9,8 @@ using SolidFramework.Forms;
 namespace BelsaTra.App
 {
 	/// <summary>
-	/// The program's start: the licence and evaluation checks, then the Options dialog.
+	/// The program's start: the licence and evaluation checks, then the Options dialog, or with -combine the Combine dialog.
+	/// -macro shows the macro editor beside the dialogs; a .sdam file is played at once.
 	/// </summary>
 	internal static class Program
 	{
@@ -15,6 +19,17 @@ namespace BelsaTra.App
 		{
 			if (Application.CheckForRunningInstance(args))
 				return;
+
+			foreach (string arg in args)
+			{
+				if (arg == "-macro")
+					MacroEngine.IsActive = true;
+				else if (Path.GetExtension(arg).ToLowerInvariant() == ".sdam")
+				{
+					MacroEngine.IsActive = true;
+					MacroEngine.AutoExec = Path.GetFullPath(arg);
+				}
+			}
 
 			Application app = Application.Instance;
 			app.CheckForUpdatedContent();
@@ -36,10 +51,47 @@ namespace BelsaTra.App
 			app.CheckAndUpdateFromWeb();
 
 			System.Windows.Forms.Application.EnableVisualStyles();
-			System.Windows.Forms.Application.Run(OptionsForm.Create(new ProgramCapabilities(), OptionPanels.Convert, OptionPanels.None, Properties.Resources.options_feature_image_178x233, SolidFramework.Imaging.Ocr.Languages));
+			if (Array.IndexOf(args, "-combine") != -1)
+				ShowCombine();
+			else
+				ShowOptions(null, OptionPanels.Convert);
 
+			if (MacroEngine.IsActive)
+				MacroEngine.Instance.OfferExit();
 			OptionsStorage.Current.Dispose();
 			AppDataStorage.Current.Dispose();
+		}
+
+		private static void ShowOptions(IWin32Window owner, OptionPanels defaultPanel)
+		{
+			using (OptionsForm form = OptionsForm.Create(new ProgramCapabilities(), defaultPanel, OptionPanels.None, Properties.Resources.options_feature_image_178x233, SolidFramework.Imaging.Ocr.Languages))
+				form.ShowDialog(owner);
+		}
+
+		/// <summary>
+		/// The Combine dialog, on the file types that the converter accepts; prints the files to combine, one a line.
+		/// </summary>
+		private static void ShowCombine()
+		{
+			StringBuilder filter = new StringBuilder();
+			List<string> all = new List<string>();
+			foreach (KeyValuePair<string, string> type in SolidFramework.SolidEnvironment.SupportedFileTypes)
+			{
+				filter.AppendFormat("{0} (*{1})|*{1}|", type.Value, type.Key);
+				all.Add("*" + type.Key);
+			}
+			filter.Append("All supported files|" + string.Join(";", all.ToArray()));
+
+			using (CombineDialog dialog = new CombineDialog())
+			{
+				dialog.Filter = filter.ToString();
+				dialog.OptionsButton.Click += delegate { ShowOptions(dialog, OptionPanels.Create); };
+				if (dialog.ShowDialog() == DialogResult.OK)
+				{
+					foreach (string file in dialog.FileNames)
+						Console.WriteLine(file);
+				}
+			}
 		}
 
 		/// <summary>

@@ -69,7 +69,7 @@ namespace BelsaTra.App
 
         internal bool Fold(MacroStep newStep)
         {
-            if (newStep.ControlType != ControlType)
+            if (newStep.ControlType != ControlType || newStep.ComponentName != ComponentName)
             {
                 return false;
             }

@@ -258,7 +258,7 @@ namespace BelsaTra.App.Options
                     if (OptionsStorage.Current.DocumentPassword != null)
                     {
                         this.TextBoxUserPassword1.Text =
-                            this.TextBoxUserPassword2.Text = OptionsStorage.Current.DocumentPassword.ToString();
+                            this.TextBoxUserPassword2.Text = BelsaTra.App.Security.GetUnsecuredString(OptionsStorage.Current.DocumentPassword);
                     }
                 }
                 else
@@ -286,7 +286,7 @@ namespace BelsaTra.App.Options
                     if (OptionsStorage.Current.PermissionsPassword != null)
                     {
                         this.TextBoxOwnerPassword1.Text =
-                            this.TextBoxOwnerPassword2.Text = OptionsStorage.Current.PermissionsPassword.ToString();
+                            this.TextBoxOwnerPassword2.Text = BelsaTra.App.Security.GetUnsecuredString(OptionsStorage.Current.PermissionsPassword);
                     }
                     
                     this.ComboBoxPrinting.Enabled = true;
