@@ -97,7 +97,7 @@ namespace BelsaTra.App
 		/// <summary>
 		/// What this program offers: every conversion, extraction and creation, and no batch application.
 		/// </summary>
-		private class ProgramCapabilities : Capabilities
+		internal class ProgramCapabilities : Capabilities
 		{
 			public override bool PDFtoWord { get { return true; } }
 			public override bool PDFtoPowerPoint { get { return true; } }
