@@ -833,7 +833,7 @@ namespace BelsaTra.App
 		{
 			var currentCommand = 0;
 
-			while (!IsHandleCreated)
+			while (!IsHandleCreated || formStack.Count == 0)
 				Thread.Sleep(10);
 			Invoke(new MethodStringArgument(WriteLine), string.Empty);
 

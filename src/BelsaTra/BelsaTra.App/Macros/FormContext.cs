@@ -673,7 +673,7 @@ namespace BelsaTra.App
 
         private void button_Click(object sender, EventArgs e)
         {
-            if (IsActive(sender))
+            if (sender is Button || IsActive(sender))
             {
                 MacroEngine.Instance.WriteLine(GetFullName(sender) + " Clicked");
                 MacroEngine.Instance.Record((sender as Component), ControlType.Clickable, "Clicked");

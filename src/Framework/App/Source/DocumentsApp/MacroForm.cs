@@ -24,8 +24,11 @@ namespace BelsaTra.App
             Form form = sender as Form;
             if( form != null )
             {
-                MacroEngine.Instance.SetCurrentForm( form, extraStuff );
-                MacroEngine.Instance.WriteLine( "'" + form.Name + "' Shown" );
+                form.BeginInvoke( new MethodInvoker( delegate
+                {
+                    MacroEngine.Instance.SetCurrentForm( form, extraStuff );
+                    MacroEngine.Instance.WriteLine( "'" + form.Name + "' Shown" );
+                } ) );
             }
         }
 
