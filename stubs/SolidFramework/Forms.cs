@@ -1,5 +1,6 @@
 // Stand-in for the SolidFramework SDK: its message box and file dialogs hand on to the Windows Forms ones;
 // its viewer controls are plain controls with the tool bars and menu that the macro recorder reads.
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -34,43 +35,38 @@ namespace SolidFramework.Forms
 	}
 
 	/// <summary>
-	/// While a macro plays and has paths for the next file dialog, the dialog returns them without showing itself;
+	/// While a macro plays and has paths for the next file dialog, the dialog takes them without showing itself;
 	/// while one records, the dialog reports the paths that the user chose.
 	/// </summary>
 	internal static class MacroPaths
 	{
-		internal static List<string> Fetch()
+		internal static DialogResult Show(CommonDialog dialog, Form owner, Action<List<string>> takePlayedPaths, Action<IMacroEngine> recordChosenPaths)
 		{
 			IMacroEngine engine = SolidEnvironment.IMacroEngine;
 			if (engine == null)
-				return null;
+				return dialog.ShowDialog(owner);
+
 			List<string> paths = engine.FetchMacroPaths;
 			if (paths != null)
+			{
 				engine.FetchMacroPaths = null;
-			return paths;
-		}
+				takePlayedPaths(paths);
+				return DialogResult.OK;
+			}
 
-		internal static DialogResult Show(CommonDialog dialog, Form owner)
-		{
-			IMacroEngine engine = SolidEnvironment.IMacroEngine;
-			if (engine != null)
-				engine.InPath = true;
+			DialogResult result;
+			engine.InPath = true;
 			try
 			{
-				return dialog.ShowDialog(owner);
+				result = dialog.ShowDialog(owner);
 			}
 			finally
 			{
-				if (engine != null)
-					engine.InPath = false;
+				engine.InPath = false;
 			}
-		}
-
-		internal static void Report(string[] paths)
-		{
-			IMacroEngine engine = SolidEnvironment.IMacroEngine;
-			if (engine != null)
-				engine.PathsCommand(paths);
+			if (result == DialogResult.OK)
+				recordChosenPaths(engine);
+			return result;
 		}
 	}
 
@@ -121,16 +117,7 @@ namespace SolidFramework.Forms
 
 		public DialogResult ShowDialog()
 		{
-			List<string> paths = MacroPaths.Fetch();
-			if (paths != null)
-			{
-				fileNames = paths.ToArray();
-				return DialogResult.OK;
-			}
-			DialogResult result = MacroPaths.Show(dialog, owner);
-			if (result == DialogResult.OK)
-				MacroPaths.Report(dialog.FileNames);
-			return result;
+			return MacroPaths.Show(dialog, owner, paths => fileNames = paths.ToArray(), engine => engine.PathsCommand(dialog.FileNames));
 		}
 	}
 
@@ -170,16 +157,7 @@ namespace SolidFramework.Forms
 
 		public DialogResult ShowDialog()
 		{
-			List<string> paths = MacroPaths.Fetch();
-			if (paths != null)
-			{
-				dialog.FileName = paths[0];
-				return DialogResult.OK;
-			}
-			DialogResult result = MacroPaths.Show(dialog, owner);
-			if (result == DialogResult.OK)
-				MacroPaths.Report(new string[] { dialog.FileName });
-			return result;
+			return MacroPaths.Show(dialog, owner, paths => dialog.FileName = paths[0], engine => engine.PathCommand(dialog.FileName));
 		}
 	}
 
@@ -207,16 +185,7 @@ namespace SolidFramework.Forms
 
 		public DialogResult ShowDialog()
 		{
-			List<string> paths = MacroPaths.Fetch();
-			if (paths != null)
-			{
-				dialog.SelectedPath = paths[0];
-				return DialogResult.OK;
-			}
-			DialogResult result = MacroPaths.Show(dialog, owner);
-			if (result == DialogResult.OK)
-				MacroPaths.Report(new string[] { dialog.SelectedPath });
-			return result;
+			return MacroPaths.Show(dialog, owner, paths => dialog.SelectedPath = paths[0], engine => engine.PathCommand(dialog.SelectedPath));
 		}
 	}
 

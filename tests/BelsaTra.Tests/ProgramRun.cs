@@ -52,9 +52,11 @@ namespace BelsaTra.Tests
 			return found.Length == 0 ? null : found.Split('\n')[0];
 		}
 
+		/// <summary>Clicks, then gives the program a moment to answer (a drop-down to open, a dialog to close).</summary>
 		public static void Click(string window, int x, int y)
 		{
 			Xdotool("mousemove --window " + window + " " + x + " " + y + " click 1", 10);
+			System.Threading.Thread.Sleep(1000);
 		}
 
 		public static void Key(string window, string key)
@@ -92,7 +94,10 @@ namespace BelsaTra.Tests
 		public void Dispose()
 		{
 			if (process != null && !process.HasExited)
+			{
 				process.Kill();
+				process.WaitForExit();
+			}
 		}
 	}
 }
