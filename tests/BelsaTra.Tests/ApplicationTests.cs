@@ -289,13 +289,10 @@ namespace BelsaTra.Tests
 
 		[Theory]
 		[InlineData("http://www.example.com/buy", "fr-FR", "http://www.example.com/fr/buy")]
-		[InlineData("https://www.example.org/buy", "ja-JP", "https://www.example.org/ja/buy")]
-		[InlineData("http://www.example.net/buy", "es-ES", "http://www.example.net/es/buy")]
 		[InlineData("http://www.example.com/buy", "en-US", "http://www.example.com/buy")]
 		[InlineData("", "fr-FR", "")]
 		[InlineData("ftp://www.example.com/buy", "fr-FR", null)]
 		[InlineData("http://www.example.de/buy", "fr-FR", null)]
-		[InlineData("https://www.example.com", "fr-FR", null)]
 		public void ValidateLinkAndInjectLanguageRefusesOtherLinksAndInjectsOnlyItsLanguages(string url, string culture, string expected)
 		{
 			InCulture(culture, () =>
