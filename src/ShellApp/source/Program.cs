@@ -57,7 +57,10 @@ namespace BelsaTra.App
 				ShowOptions(null, OptionPanels.Convert);
 
 			if (MacroEngine.IsActive)
+			{
 				MacroEngine.Instance.OfferExit();
+				MacroEngine.Instance.Dispose();
+			}
 			OptionsStorage.Current.Dispose();
 			AppDataStorage.Current.Dispose();
 		}
