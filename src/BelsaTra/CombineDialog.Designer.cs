@@ -97,7 +97,6 @@ namespace BelsaTra.App
 			// ButtonCombine
 			// 
 			resources.ApplyResources(this.ButtonCombine, "ButtonCombine");
-			this.ButtonCombine.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.ButtonCombine.Name = "ButtonCombine";
 			this.ButtonCombine.UseVisualStyleBackColor = true;
 			this.ButtonCombine.Click += new System.EventHandler(this.ButtonCombine_Click);

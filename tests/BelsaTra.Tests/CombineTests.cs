@@ -131,19 +131,29 @@ namespace BelsaTra.Tests
 		public void MoreThan500FilesAreRefusedAndTheDialogStaysOpen()
 		{
 			string file = NewFile(TestEnvironment.NewFolder(), "a.pdf");
-			using (CombineDialog dialog = Open(Enumerable.Repeat(file, 501).ToArray()))
+			TestEnvironment.Init();
+			using (CombineDialog dialog = new CombineDialog())
 			{
-				string message = MessageBoxes.Answer(() => Button(dialog, "ButtonCombine").PerformClick());
+				Drop(dialog, Enumerable.Repeat(file, 501).ToArray());
+				string message = null;
+				int rowsAfterRefusal = 0;
+				dialog.Shown += delegate
+				{
+					message = MessageBoxes.Answer(() => Button(dialog, "ButtonCombine").PerformClick());
+					dialog.BeginInvoke((Action)delegate
+					{
+						rowsAfterRefusal = dialog.Visible ? List(dialog).Items.Count : 0;
+						Select(dialog, 0);
+						Button(dialog, "ButtonRemove").PerformClick();
+						Button(dialog, "ButtonCombine").PerformClick();
+					});
+				};
 
+				Assert.Equal(DialogResult.OK, dialog.ShowDialog());
 				Assert.Equal(BelsaTra.App.Properties.Resources.TooManyFilesError.Replace("%s", "500"), message);
 				Assert.Contains("500", message);
-				Assert.Equal(DialogResult.None, dialog.DialogResult);
-				Assert.True(dialog.Visible);
-
-				Select(dialog, 0);
-				Button(dialog, "ButtonRemove").PerformClick();
-				Assert.Null(MessageBoxes.Answer(() => Button(dialog, "ButtonCombine").PerformClick()));
-				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+				Assert.Equal(501, rowsAfterRefusal);
+				Assert.Equal(500, dialog.FileNames.Count);
 			}
 		}
 	}

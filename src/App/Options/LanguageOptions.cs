@@ -31,10 +31,10 @@ namespace BelsaTra.App.Options
 			this.ComboBoxLanguage.ValueMember = "Code";
 
 			if (IncludeLanguage(ocrLanguages, "zh"))
-				this.ComboBoxLanguage.Items.Add(new UILanguageComboItem("Chinese","zh-Hant"));
+				this.ComboBoxLanguage.Items.Add(new UILanguageComboItem("Chinese","zh-CHT"));
 
 			if (IncludeLanguage(ocrLanguages, "zh"))
-				this.ComboBoxLanguage.Items.Add(new UILanguageComboItem("Chinese (Simplified)","zh-Hans"));
+				this.ComboBoxLanguage.Items.Add(new UILanguageComboItem("Chinese (Simplified)","zh-CHS"));
 
 			if (IncludeLanguage(ocrLanguages, "nl"))
 				this.ComboBoxLanguage.Items.Add(new UILanguageComboItem("Dutch","nl-NL"));
