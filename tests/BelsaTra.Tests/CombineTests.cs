@@ -135,24 +135,31 @@ namespace BelsaTra.Tests
 			using (CombineDialog dialog = new CombineDialog())
 			{
 				Drop(dialog, Enumerable.Repeat(file, 501).ToArray());
-				string message = null;
+				string message = null, secondMessage = "";
+				DialogResult resultAfterRefusal = DialogResult.OK;
+				bool openAfterRefusal = false;
 				int rowsAfterRefusal = 0;
 				dialog.Shown += delegate
 				{
 					message = MessageBoxes.Answer(() => Button(dialog, "ButtonCombine").PerformClick());
 					dialog.BeginInvoke((Action)delegate
 					{
-						rowsAfterRefusal = dialog.Visible ? List(dialog).Items.Count : 0;
+						resultAfterRefusal = dialog.DialogResult;
+						openAfterRefusal = dialog.Visible;
+						rowsAfterRefusal = List(dialog).Items.Count;
 						Select(dialog, 0);
 						Button(dialog, "ButtonRemove").PerformClick();
-						Button(dialog, "ButtonCombine").PerformClick();
+						secondMessage = MessageBoxes.Answer(() => Button(dialog, "ButtonCombine").PerformClick());
 					});
 				};
 
 				Assert.Equal(DialogResult.OK, dialog.ShowDialog());
 				Assert.Equal(BelsaTra.App.Properties.Resources.TooManyFilesError.Replace("%s", "500"), message);
 				Assert.Contains("500", message);
+				Assert.Equal(DialogResult.None, resultAfterRefusal);
+				Assert.True(openAfterRefusal);
 				Assert.Equal(501, rowsAfterRefusal);
+				Assert.Null(secondMessage);
 				Assert.Equal(500, dialog.FileNames.Count);
 			}
 		}
