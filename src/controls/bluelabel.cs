@@ -11,6 +11,7 @@ namespace BelsaTra.App.Options
             Rectangle r = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
 
             e.Graphics.DrawRectangle(p, r);
+            p.Dispose();
 
             r.Inflate(-2, 0);
 

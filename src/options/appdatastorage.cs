@@ -73,28 +73,35 @@ namespace BelsaTra.App.Options
         private static AppDataStorage Load()
         {
             string name = Path.GetFileNameWithoutExtension(OptionsPath);
-            Mutex m = new Mutex(false, name);
-            m.WaitOne();
-
-            isLoading = true;
-
-            string optionsPath = OptionsPath;
-            AppDataStorage tempOptions = new AppDataStorage();
-
-            if (File.Exists(optionsPath))
+            using (Mutex m = new Mutex(false, name))
             {
-                FileInfo f = new FileInfo(optionsPath);
-                if (f.Length > 0)
+                m.WaitOne();
+                try
                 {
-                    string s = File.ReadAllText(OptionsPath);
-                    tempOptions.TryParse(s);
+                    isLoading = true;
+
+                    string optionsPath = OptionsPath;
+                    AppDataStorage tempOptions = new AppDataStorage();
+
+                    if (File.Exists(optionsPath))
+                    {
+                        FileInfo f = new FileInfo(optionsPath);
+                        if (f.Length > 0)
+                        {
+                            string s = File.ReadAllText(OptionsPath);
+                            tempOptions.TryParse(s);
+                        }
+                    }
+                    if (tempOptions.IsModified)
+                        tempOptions.IsModified = false;
+                    return tempOptions;
+                }
+                finally
+                {
+                    isLoading = false;
+                    m.ReleaseMutex();
                 }
             }
-            if (tempOptions.IsModified)
-                tempOptions.IsModified = false;
-            isLoading = false;
-            m.ReleaseMutex();
-            return tempOptions;
         }
 
         internal void TryParse(string content)
@@ -206,17 +213,26 @@ namespace BelsaTra.App.Options
         public void Save()
         {
             string name = Path.GetFileNameWithoutExtension(OptionsPath);
-            Mutex m = new Mutex(false, name);
-            m.WaitOne();
+            using (Mutex m = new Mutex(false, name))
+            {
+                m.WaitOne();
+                try
+                {
+                    string optionsFilePath = OptionsPath;
+                    File.WriteAllText(OptionsPath + ".tmp", ToString());
+                    if (File.Exists(OptionsPath))
+                        File.Replace(OptionsPath + ".tmp", OptionsPath, null);
+                    else
+                        File.Move(OptionsPath + ".tmp", OptionsPath);
 
-            string optionsFilePath = OptionsPath;
-            if (File.Exists(OptionsPath))
-                File.Delete(OptionsPath);
-            File.WriteAllText(OptionsPath, ToString());
-
-            if (IsModified)
-                IsModified = false;
-            m.ReleaseMutex();
+                    if (IsModified)
+                        IsModified = false;
+                }
+                finally
+                {
+                    m.ReleaseMutex();
+                }
+            }
         }
 
         public void Reload()
@@ -347,6 +363,8 @@ namespace BelsaTra.App.Options
             }
             set
             {
+                if (ribbonColor != value && !isLoading)
+                    IsModified = true;
                 ribbonColor = value;
             }
         }
@@ -366,6 +384,8 @@ namespace BelsaTra.App.Options
             }
             set
             {
+                if (iconSize != value && !isLoading)
+                    IsModified = true;
                 iconSize = value;
             }
         }

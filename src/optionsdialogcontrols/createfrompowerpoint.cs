@@ -54,17 +54,17 @@ namespace BelsaTra.App.Options
                 case SlidesPerPage.FourSlides:
                     this.ComboBoxSlidesPerPage.SelectedIndex = 3;
                     hOrderEnabled = true;
-                    this.PictureBoxHandOuts.Image = this.RadioButtonVertical.Checked ? BelsaTra.App.Properties.Resources.pp_4h_slides : BelsaTra.App.Properties.Resources.pp_4v_slides;
+                    this.PictureBoxHandOuts.Image = this.RadioButtonVertical.Checked ? BelsaTra.App.Properties.Resources.pp_4v_slides : BelsaTra.App.Properties.Resources.pp_4h_slides;
                     break;
                 case SlidesPerPage.SixSlides:
                     this.ComboBoxSlidesPerPage.SelectedIndex = 4;
                     hOrderEnabled = true;
-                    this.PictureBoxHandOuts.Image = this.RadioButtonVertical.Checked ? BelsaTra.App.Properties.Resources.pp_6h_slides : BelsaTra.App.Properties.Resources.pp_6v_slides;
+                    this.PictureBoxHandOuts.Image = this.RadioButtonVertical.Checked ? BelsaTra.App.Properties.Resources.pp_6v_slides : BelsaTra.App.Properties.Resources.pp_6h_slides;
                     break;
                 case SlidesPerPage.NineSlides:
                     this.ComboBoxSlidesPerPage.SelectedIndex = 5;
                     hOrderEnabled = true;
-                    this.PictureBoxHandOuts.Image = this.RadioButtonVertical.Checked ? BelsaTra.App.Properties.Resources.pp_9h_slides : BelsaTra.App.Properties.Resources.pp_9v_slides;
+                    this.PictureBoxHandOuts.Image = this.RadioButtonVertical.Checked ? BelsaTra.App.Properties.Resources.pp_9v_slides : BelsaTra.App.Properties.Resources.pp_9h_slides;
                     break;
                 case SlidesPerPage.OneSlide:
                 default:

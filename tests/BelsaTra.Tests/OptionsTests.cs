@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using BelsaTra.App;
 using BelsaTra.App.Options;
@@ -227,6 +228,76 @@ namespace BelsaTra.Tests
 				Set(always, "False");
 				form.ButtonOK.PerformClick();
 				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+		}
+
+		[Fact]
+		public void ARootWithoutAPanelOfItsOwnLeavesTheShownPanel()
+		{
+			using (OptionsForm form = OptionsForm.Create(new Program.ProgramCapabilities(), OptionPanels.Excel, OptionPanels.Excel | OptionPanels.CreateWord, null, SolidFramework.Imaging.Ocr.Languages))
+			{
+				form.Show();
+				Control excel = Panel(form, "Excel");
+				foreach (string root in new[] { "ConvertTop", "CreateTop" })
+				{
+					Panel(form, root);
+					Assert.True(excel.Visible, root);
+				}
+			}
+		}
+
+		[Fact]
+		public void AWidthOrLineLengthThatIsNoNumberGivesTheDefault()
+		{
+			OptionsStorage.Current.ResetOptions(true);
+			using (OptionsForm form = Open())
+			{
+				Control html = Panel(form, "Html");
+				Set(Find(html, "CheckBoxWidth"), "True");
+				Set(Find(html, "TextBoxWidthPix"), "640");
+				Find(html, "TextBoxWidthPix").Text = "12345678901";
+				Assert.Equal(320, OptionsStorage.Current.ImageWidth);
+
+				Control text = Panel(form, "Text");
+				Set(Find(text, "TextBoxLineLength"), "80");
+				Find(text, "TextBoxLineLength").Text = "8O";
+				Assert.Equal(100, OptionsStorage.Current.TextLineLength);
+			}
+		}
+
+		[Fact]
+		public void PlacementStorageSavesAColourOrIconSizeAndIsFreeAgainAfterAFileItCannotRead()
+		{
+			string file = Path.Combine(TestEnvironment.UserFolder, Path.GetFileName(System.Windows.Forms.Application.ExecutablePath) + ".config");
+			string kept = File.Exists(file) ? File.ReadAllText(file) : null;
+			try
+			{
+				AppDataStorage.Current.Reload();
+				AppDataStorage.Current.RibbonColor = AppDataStorage.ColorScheme.Black;
+				AppDataStorage.Current.Dispose();
+				AppDataStorage.Current.Reload();
+				AppDataStorage.Current.IconSize = AppDataStorage.Iconsize.large;
+				AppDataStorage.Current.Dispose();
+				AppDataStorage.Current.Reload();
+				Assert.Equal(AppDataStorage.ColorScheme.Black, AppDataStorage.Current.RibbonColor);
+				Assert.Equal(AppDataStorage.Iconsize.large, AppDataStorage.Current.IconSize);
+
+				File.WriteAllText(file, "x:=left");
+				Exception failed = null;
+				Thread loader = new Thread(() => { try { AppDataStorage.Current.Reload(); } catch (Exception e) { failed = e; } });
+				loader.Start();
+				loader.Join();
+				Assert.IsType<FormatException>(failed);
+				AppDataStorage.Current.Save();
+				Assert.Contains("iconSize:=large", File.ReadAllLines(file));
+			}
+			finally
+			{
+				if (kept == null)
+					File.Delete(file);
+				else
+					File.WriteAllText(file, kept);
+				AppDataStorage.Current.Reload();
 			}
 		}
 

@@ -395,7 +395,7 @@ namespace BelsaTra.App.Options
                     int idx = localName.IndexOf("(");
                     if (idx != -1)
                     {
-                        localName = localName.Substring(idx).Trim();
+                        localName = localName.Substring(0, idx).Trim();
                     }
                     name = localName;
                 }

@@ -419,7 +419,7 @@ namespace BelsaTra.App.Options
 		{
 			this.PanelOptions.SuspendLayout();
 
-			if ((e.Node.Name == "Convert" || e.Node.Name == "ConvertTop") && this.currentControlName != "Convert")
+			if ((e.Node.Name == "Convert" || e.Node.Name == "ConvertTop") && this.currentControlName != "Convert" && this.panels.ContainsKey("Convert"))
 			{
 				MyUserControl newControl = null;
 				this.panels.TryGetValue("Convert", out newControl);
@@ -563,7 +563,7 @@ namespace BelsaTra.App.Options
 				this.currentControlName = "Compliance";
 				this.currentControl.Show();
 			}
-			else if ((e.Node.Name == "Create" || e.Node.Name == "CreateTop") && this.currentControlName != "Create")
+			else if ((e.Node.Name == "Create" || e.Node.Name == "CreateTop") && this.currentControlName != "Create" && this.panels.ContainsKey("Create"))
 			{
 				MyUserControl newControl = null;
 				this.panels.TryGetValue("Create", out newControl);

@@ -629,6 +629,7 @@ namespace BelsaTra.App.Options
                     if (key != null)
                     {
                         languageKey = (string)key.GetValue("Language", string.Empty);
+                        key.Close();
                         if (string.IsNullOrEmpty(languageKey))
                         {
                             languageKey = ci.TwoLetterISOLanguageName;
@@ -1136,24 +1137,32 @@ namespace BelsaTra.App.Options
         {
             // generate machine global mutex name
             string mutexName = Path.GetFileNameWithoutExtension(OptionsStorage.OptionsPath);
-            Mutex mutex = new Mutex(false, mutexName);
-            mutex.WaitOne();
-            OptionsStorage options = new OptionsStorage();
-            if (File.Exists(OptionsStorage.OptionsPath))
+            using (Mutex mutex = new Mutex(false, mutexName))
             {
-                FileInfo fileInfo = new FileInfo(OptionsStorage.OptionsPath);
-                if (fileInfo.Length > 10)
+                mutex.WaitOne();
+                try
                 {
-                    options.TryParse(OptionsStorage.OptionsPath);
+                    OptionsStorage options = new OptionsStorage();
+                    if (File.Exists(OptionsStorage.OptionsPath))
+                    {
+                        FileInfo fileInfo = new FileInfo(OptionsStorage.OptionsPath);
+                        if (fileInfo.Length > 10)
+                        {
+                            options.TryParse(OptionsStorage.OptionsPath);
+                        }
+                    }
+
+                    if (options.IsModified)
+                    {
+                        options.IsModified = false;
+                    }
+                    return options;
+                }
+                finally
+                {
+                    mutex.ReleaseMutex();
                 }
             }
-
-            if (options.IsModified)
-            {
-                options.IsModified = false;
-            }
-            mutex.ReleaseMutex();
-            return options;
         }
 
 
@@ -1164,19 +1173,30 @@ namespace BelsaTra.App.Options
         {
             // generate machine global mutex name
             string mutexName = Path.GetFileNameWithoutExtension(OptionsStorage.OptionsPath);
-            Mutex mutex = new Mutex(false, mutexName);
-            mutex.WaitOne();
-
-            if (File.Exists(OptionsStorage.OptionsPath))
+            using (Mutex mutex = new Mutex(false, mutexName))
             {
-                File.Delete(OptionsStorage.OptionsPath);
+                mutex.WaitOne();
+                try
+                {
+                    File.WriteAllText(OptionsStorage.OptionsPath + ".tmp", this.ToString());
+                    if (File.Exists(OptionsStorage.OptionsPath))
+                    {
+                        File.Replace(OptionsStorage.OptionsPath + ".tmp", OptionsStorage.OptionsPath, null);
+                    }
+                    else
+                    {
+                        File.Move(OptionsStorage.OptionsPath + ".tmp", OptionsStorage.OptionsPath);
+                    }
+                    if (this.IsModified)
+                    {
+                        this.IsModified = false;
+                    }
+                }
+                finally
+                {
+                    mutex.ReleaseMutex();
+                }
             }
-            File.WriteAllText(OptionsStorage.OptionsPath, this.ToString());
-            if (this.IsModified)
-            {
-                this.IsModified = false;
-            }
-            mutex.ReleaseMutex();
         }
 
         internal HtmlSplittingUsing GetHtmlSplittingUsing(string values)

@@ -247,7 +247,8 @@ namespace BelsaTra.App.Options
         {
             if (!bDoingInit)
             {
-                if (bEditGray || (string.IsNullOrEmpty(TextBoxWidthPix.Text) || (Convert.ToInt32(TextBoxWidthPix.Text) == 0)))
+                int width;
+                if (bEditGray || !int.TryParse(TextBoxWidthPix.Text, out width) || width == 0)
                 {
                     TextBoxWidthPix.ForeColor = Color.Gray;
                     OptionsStorage.Current.ImageWidth = 320;
@@ -257,7 +258,7 @@ namespace BelsaTra.App.Options
                 }
                 else
                 {
-                    OptionsStorage.Current.ImageWidth = Convert.ToInt32(TextBoxWidthPix.Text);
+                    OptionsStorage.Current.ImageWidth = width;
                     TextBoxWidthPix.ForeColor = Color.Black;
                 }
             }

@@ -394,6 +394,7 @@ namespace BelsaTra.App.Options
 
             if (OptionsStorage.Current.SecurityUsingDocumentPassword)
             {
+                this.PictureBoxDocPasswordMatch.Image?.Dispose();
                 if (this.documentPassword1 != this.documentPassword2 ||
                     string.IsNullOrEmpty(this.documentPassword1) ||
                     string.IsNullOrEmpty(this.documentPassword2))
@@ -414,6 +415,7 @@ namespace BelsaTra.App.Options
 
             if (OptionsStorage.Current.SecurityUsingPermissionsPassword)
             {
+                this.PictureBoxPermPasswordMatch.Image?.Dispose();
                 if (this.permissionsPassword1 != this.permissionsPassword2 ||
                     string.IsNullOrEmpty(this.permissionsPassword1) ||
                     string.IsNullOrEmpty(this.permissionsPassword2))

@@ -129,12 +129,12 @@ namespace BelsaTra.App.Options
 
         public int IntValue
         {
-            get { return int.Parse(this.Text); }
+            get { return int.Parse(TextBoxLineLength.Text); }
         }
 
         public decimal DecimalValue
         {
-            get { return decimal.Parse(this.Text); }
+            get { return decimal.Parse(TextBoxLineLength.Text); }
         }
 
         public bool AllowSpace
@@ -175,11 +175,12 @@ namespace BelsaTra.App.Options
         {
             if (!bDoingRefresh)
             {
+                int lineLength;
                 if (!bEditGray && 
-                    !String.IsNullOrEmpty(TextBoxLineLength.Text) && 
-                    Convert.ToInt32(TextBoxLineLength.Text) != 0)
+                    int.TryParse(TextBoxLineLength.Text, out lineLength) && 
+                    lineLength != 0)
                 {
-                    OptionsStorage.Current.TextLineLength = Convert.ToInt32(TextBoxLineLength.Text);
+                    OptionsStorage.Current.TextLineLength = lineLength;
                     TextBoxLineLength.ForeColor = Color.Black;
                 }
                 else
