@@ -40,10 +40,11 @@ namespace BelsaTra.Tests
 		}
 
 		/// <summary>The Options dialog shown with the editor active, as after a start with -macro; the editor shown beside it.</summary>
-		private MacroEngine ShowOptionsWithEditor()
+		private MacroEngine ShowOptionsWithEditor(params ToolStrip[] strips)
 		{
 			MacroEngine.IsActive = true;
 			form = OptionsForm.Create(new Program.ProgramCapabilities(), OptionPanels.Convert, OptionPanels.None, null, SolidFramework.Imaging.Ocr.Languages);
+			form.Controls.AddRange(strips);
 			form.Show();
 			System.Windows.Forms.Application.DoEvents();
 			return System.Windows.Forms.Application.OpenForms.OfType<MacroEngine>().Single(editor => editor.Visible);
@@ -173,6 +174,24 @@ namespace BelsaTra.Tests
 			Find<ComboBox>(form, "ComboBoxIfExists").SelectedIndex = 0;
 			Assert.Equal(recorded.Substring(0, recorded.IndexOf("ButtonCancel")), output.Text);
 			Assert.False(Tool(editor, "ButtonUndo").Enabled);
+		}
+
+		[Fact]
+		public void ACheckOnClickMenuItemAndTheItemsOfADropDownButtonAreRecorded()
+		{
+			ToolStripMenuItem wrap = new ToolStripMenuItem("Wrap") { Name = "MenuWrap", CheckOnClick = true };
+			ToolStripMenuItem copy = new ToolStripMenuItem("Copy") { Name = "MenuCopy" };
+			MenuStrip menu = new MenuStrip();
+			menu.Items.Add(new ToolStripMenuItem("View", null, wrap) { Name = "MenuView" });
+			ToolStripDropDownButton edit = new ToolStripDropDownButton("Edit") { Name = "ButtonEdit" };
+			edit.DropDownItems.Add(copy);
+			MacroEngine editor = ShowOptionsWithEditor(menu, new ToolStrip(edit));
+
+			Press(editor, "ButtonRecord");
+			wrap.PerformClick();
+			copy.PerformClick();
+
+			Assert.Equal(Lines("MenuWrap Checked", "MenuCopy Clicked"), Find<TextBox>(editor, "OutputMacro").Text);
 		}
 
 		[Fact]

@@ -227,6 +227,7 @@ namespace BelsaTra.App
 				else
 					currentMacro.Add(step);
 			}
+			redoStack.Clear();
 
 			UpdateOutput(true);
 		}
@@ -1148,6 +1149,7 @@ namespace BelsaTra.App
 				WriteLine("Log " + logDialog.TextBoxLog.Text);
 				Record(null, "Log", ControlType.Command, logDialog.TextBoxLog.Text);
 			}
+			logDialog.Dispose();
 			IsActive = true;
 		}
 
@@ -1277,7 +1279,8 @@ namespace BelsaTra.App
 
 		private string ToRelative(string path)
 		{
-			if (path.ToUpperInvariant().StartsWith(TextBoxBasePath.Text.ToUpperInvariant()))
+			if (path.ToUpperInvariant().StartsWith(TextBoxBasePath.Text.ToUpperInvariant())
+				&& (TextBoxBasePath.Text.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()) || path.Substring(TextBoxBasePath.Text.Length).StartsWith(System.IO.Path.DirectorySeparatorChar.ToString())))
 			{
 				path = path.Substring(TextBoxBasePath.Text.Length);
 				if (!path.StartsWith(System.IO.Path.DirectorySeparatorChar.ToString()))

@@ -247,9 +247,9 @@ namespace BelsaTra.App
                     FindControls(toolStripItem2);
                 }
             }
-            if (toolStripSplitButton != null)
+            if (toolStripSplitButton != null || toolStripDropDownButton != null)
             {
-                foreach (ToolStripItem toolStripItem2 in toolStripSplitButton.DropDownItems)
+                foreach (ToolStripItem toolStripItem2 in ((ToolStripDropDownItem)toolStripItem).DropDownItems)
                 {
                     FindControls(toolStripItem2);
                 }
@@ -552,6 +552,10 @@ namespace BelsaTra.App
                 {
                     return;
                 }
+            }
+            else if (sender is ToolStripMenuItem)
+            {
+                isChecked = (sender as ToolStripMenuItem).Checked;
             }
             else if (sender is ToolStripButton)
             {

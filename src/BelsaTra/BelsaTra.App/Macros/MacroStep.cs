@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace BelsaTra.App
 {
@@ -115,6 +116,8 @@ namespace BelsaTra.App
 
             string comment = null;
             int commentIndex = line.IndexOf("//");
+            while (commentIndex != -1 && line.Substring(0, commentIndex).Count(c => c == '"') % 2 == 1)
+                commentIndex = line.IndexOf("//", commentIndex + 2);
             if (commentIndex != -1)
             {
                 comment = line.Substring(commentIndex + 2).Trim();
@@ -129,7 +132,7 @@ namespace BelsaTra.App
 
             if (index == -1)
             {
-                if (comment != null)
+                if (comment != null && line.Length == 0)
                 {
                     macroStep = new MacroStep();
                     macroStep.ControlType = ControlType.Command;
@@ -154,12 +157,9 @@ namespace BelsaTra.App
             }
             else
             {
-                while (arguments.Contains("\" "))
-                {
-                    arguments = arguments.Replace("\" ", "\"");
-                }
+                arguments = Regex.Replace(arguments, "\" +\"", "\"\"");
 
-                if (arguments[0] != '"' || arguments[arguments.Length - 1] != '"')
+                if (arguments.Length < 2 || arguments[0] != '"' || arguments[arguments.Length - 1] != '"')
                 {
                     errorMessage = "Opening and closing double quotes expected for argument/s.";
                     return false;
