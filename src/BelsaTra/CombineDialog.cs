@@ -293,7 +293,7 @@ namespace BelsaTra.App
 
 				if (ok)
 				{
-					e.Effect = cancombine ? DragDropEffects.Copy : DragDropEffects.Move;
+					e.Effect = DragDropEffects.Copy;
 					return;
 				}
 			}
@@ -316,7 +316,7 @@ namespace BelsaTra.App
 
 						bool droppable = false;
 						string fileExt = Path.GetExtension(file).ToLower(CultureInfo.InvariantCulture);
-						if (DroppableFileTypes.Contains(fileExt))
+						if (DroppableFileTypes.Contains(fileExt) && File.Exists(file))
 						{ droppable = true; }
 
 						if (droppable == true)
