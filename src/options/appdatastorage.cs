@@ -219,11 +219,11 @@ namespace BelsaTra.App.Options
                 try
                 {
                     string optionsFilePath = OptionsPath;
-                    File.WriteAllText(OptionsPath + ".tmp", ToString());
-                    if (File.Exists(OptionsPath))
-                        File.Replace(OptionsPath + ".tmp", OptionsPath, null);
+                    File.WriteAllText(optionsFilePath + ".tmp", ToString());
+                    if (File.Exists(optionsFilePath))
+                        File.Replace(optionsFilePath + ".tmp", optionsFilePath, null);
                     else
-                        File.Move(OptionsPath + ".tmp", OptionsPath);
+                        File.Move(optionsFilePath + ".tmp", optionsFilePath);
 
                     if (IsModified)
                         IsModified = false;

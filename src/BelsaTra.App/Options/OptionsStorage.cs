@@ -1178,14 +1178,15 @@ namespace BelsaTra.App.Options
                 mutex.WaitOne();
                 try
                 {
-                    File.WriteAllText(OptionsStorage.OptionsPath + ".tmp", this.ToString());
-                    if (File.Exists(OptionsStorage.OptionsPath))
+                    string optionsPath = OptionsStorage.OptionsPath;
+                    File.WriteAllText(optionsPath + ".tmp", this.ToString());
+                    if (File.Exists(optionsPath))
                     {
-                        File.Replace(OptionsStorage.OptionsPath + ".tmp", OptionsStorage.OptionsPath, null);
+                        File.Replace(optionsPath + ".tmp", optionsPath, null);
                     }
                     else
                     {
-                        File.Move(OptionsStorage.OptionsPath + ".tmp", OptionsStorage.OptionsPath);
+                        File.Move(optionsPath + ".tmp", optionsPath);
                     }
                     if (this.IsModified)
                     {
