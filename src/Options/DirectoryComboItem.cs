@@ -28,15 +28,15 @@ namespace BelsaTra.App.Options
 
             foreach (string path in pathList)
             {
-                string resource = path;
+                string displayName = path;
                 if (path == "<Default documents folder>")
                 {
-                    resource = Resources.TargetFolderDocuments;
+                    displayName = Resources.TargetFolderDocuments;
                 }
                 else
                 if (path == "<Same as source>")
                 {
-                    resource = Resources.TargetFolderSource;
+                    displayName = Resources.TargetFolderSource;
                 }
                 else 
                 {
@@ -45,7 +45,7 @@ namespace BelsaTra.App.Options
                         continue;
                 }
 
-                DirectoryComboItem item = new DirectoryComboItem(path, resource);
+                DirectoryComboItem item = new DirectoryComboItem(path, displayName);
                 if (path.ToUpperInvariant() == currentPath.ToUpperInvariant())
                     itemToSelect = item;
 

@@ -43,18 +43,18 @@ namespace BelsaTra.App.Options
     
                 foreach (object o in comboBox.Items)
                 {
-                    string perspectiveName = "";
+                    string itemName = "";
                     EncodingComboItem p = o as EncodingComboItem;
                     if (p != null)
                     {
-                        perspectiveName = p.Name;
+                        itemName = p.Name;
                     }
 
-                    if (String.IsNullOrEmpty(perspectiveName))
+                    if (String.IsNullOrEmpty(itemName))
                         throw new InvalidOperationException();
 
                     int newWidth =
-                        (int)g.MeasureString(perspectiveName, font).Width
+                        (int)g.MeasureString(itemName, font).Width
                             + vertScrollBarWidth;
                     if (width < newWidth)
                     {

@@ -76,10 +76,8 @@ namespace BelsaTra.App.Options
 			panel3.BackgroundImageLayout = ImageLayout.Tile;
 			panel3.BackgroundImage = Properties.Resources.options_header_tile_small_20x60;
 			BelsaTra.App.Application instance = BelsaTra.App.Application.Instance;
-			string str = string.Format(LabelConvertDesc.Text, instance.ProductName);
-			LabelConvertDesc.Text = str;
-			string text = string.Format(LabelCombineDesc.Text, instance.ProductName);
-			LabelCombineDesc.Text = text;
+			LabelConvertDesc.Text = string.Format(LabelConvertDesc.Text, instance.ProductName);
+			LabelCombineDesc.Text = string.Format(LabelCombineDesc.Text, instance.ProductName);
 			InitializeOptions();
 		}
 
@@ -113,12 +111,7 @@ namespace BelsaTra.App.Options
 			checkBoxAutoDelimiters.Checked = OptionsStorage.Current.AutoDelimiters;
 			SeparatorComboItem.Load(ComboBoxGrouping, new char[] { ',', '.', ' ' }, OptionsStorage.Current.GroupingSymbol, OptionsStorage.Current.DecimalSymbol);
 			SeparatorComboItem.Load(ComboBoxDecimal, new char[] { ',', '.' }, OptionsStorage.Current.DecimalSymbol, OptionsStorage.Current.GroupingSymbol);
-			Label labelSample = LabelSample;
-			char groupingSymbol = OptionsStorage.Current.GroupingSymbol;
-			string str = groupingSymbol.ToString();
-			char decimalSymbol = OptionsStorage.Current.DecimalSymbol;
-			string[] strArrays = new string[] { "123", str, "456", decimalSymbol.ToString(), "78" };
-			labelSample.Text = string.Concat(strArrays);
+			LabelSample.Text = "123" + OptionsStorage.Current.GroupingSymbol + "456" + OptionsStorage.Current.DecimalSymbol + "78";
 			iDoingInit--;
 		}
 
@@ -183,12 +176,7 @@ namespace BelsaTra.App.Options
 				}
 				SeparatorComboItem.Load(ComboBoxDecimal, new char[] { ',', '.' }, OptionsStorage.Current.DecimalSymbol, OptionsStorage.Current.GroupingSymbol);
 				SeparatorComboItem.Load(ComboBoxGrouping, new char[] { ',', '.', ' ' }, OptionsStorage.Current.GroupingSymbol, OptionsStorage.Current.DecimalSymbol);
-				Label labelSample = LabelSample;
-				char groupingSymbol = OptionsStorage.Current.GroupingSymbol;
-				string str = groupingSymbol.ToString();
-				char decimalSymbol1 = OptionsStorage.Current.DecimalSymbol;
-				string[] strArrays = new string[] { "123", str, "456", decimalSymbol1.ToString(), "78" };
-				labelSample.Text = string.Concat(strArrays);
+				LabelSample.Text = "123" + OptionsStorage.Current.GroupingSymbol + "456" + OptionsStorage.Current.DecimalSymbol + "78";
 				iDoingInit--;
 			}
 		}
@@ -214,12 +202,7 @@ namespace BelsaTra.App.Options
 				}
 				SeparatorComboItem.Load(ComboBoxGrouping, new char[] { ',', '.', ' ' }, OptionsStorage.Current.GroupingSymbol, OptionsStorage.Current.DecimalSymbol);
 				SeparatorComboItem.Load(ComboBoxDecimal, new char[] { ',', '.' }, OptionsStorage.Current.DecimalSymbol, OptionsStorage.Current.GroupingSymbol);
-				Label labelSample = LabelSample;
-				char groupingSymbol1 = OptionsStorage.Current.GroupingSymbol;
-				string str = groupingSymbol1.ToString();
-				char decimalSymbol = OptionsStorage.Current.DecimalSymbol;
-				string[] strArrays = new string[] { "123", str, "456", decimalSymbol.ToString(), "78" };
-				labelSample.Text = string.Concat(strArrays);
+				LabelSample.Text = "123" + OptionsStorage.Current.GroupingSymbol + "456" + OptionsStorage.Current.DecimalSymbol + "78";
 				iDoingInit--;
 			}
 		}
@@ -235,7 +218,7 @@ namespace BelsaTra.App.Options
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(ExcelOptions));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExcelOptions));
 			this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
 			this.pictureBox4 = new System.Windows.Forms.PictureBox();
 			this.PanelConvertExcel = new System.Windows.Forms.Panel();
@@ -273,12 +256,12 @@ namespace BelsaTra.App.Options
 			this.panel3.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.PictureIcon)).BeginInit();
 			this.SuspendLayout();
-			componentResourceManager.ApplyResources(this.tableLayoutPanel4, "tableLayoutPanel4");
+			resources.ApplyResources(this.tableLayoutPanel4, "tableLayoutPanel4");
 			this.tableLayoutPanel4.Name = "tableLayoutPanel4";
-			componentResourceManager.ApplyResources(this.pictureBox4, "pictureBox4");
+			resources.ApplyResources(this.pictureBox4, "pictureBox4");
 			this.pictureBox4.Name = "pictureBox4";
 			this.pictureBox4.TabStop = false;
-			componentResourceManager.ApplyResources(this.PanelConvertExcel, "PanelConvertExcel");
+			resources.ApplyResources(this.PanelConvertExcel, "PanelConvertExcel");
 			this.PanelConvertExcel.Controls.Add(this.PictureBoxCombine);
 			this.PanelConvertExcel.Controls.Add(this.PictureBoxConvert);
 			this.PanelConvertExcel.Controls.Add(this.label9);
@@ -295,25 +278,25 @@ namespace BelsaTra.App.Options
 			this.PanelConvertExcel.Controls.Add(this.CheckBoxNonTableContent);
 			this.PanelConvertExcel.Controls.Add(this.tableLayoutPanel3);
 			this.PanelConvertExcel.Name = "PanelConvertExcel";
-			componentResourceManager.ApplyResources(this.PictureBoxCombine, "PictureBoxCombine");
+			resources.ApplyResources(this.PictureBoxCombine, "PictureBoxCombine");
 			this.PictureBoxCombine.Name = "PictureBoxCombine";
 			this.PictureBoxCombine.TabStop = false;
-			componentResourceManager.ApplyResources(this.PictureBoxConvert, "PictureBoxConvert");
+			resources.ApplyResources(this.PictureBoxConvert, "PictureBoxConvert");
 			this.PictureBoxConvert.Name = "PictureBoxConvert";
 			this.PictureBoxConvert.TabStop = false;
-			componentResourceManager.ApplyResources(this.label9, "label9");
+			resources.ApplyResources(this.label9, "label9");
 			this.label9.BackColor = System.Drawing.SystemColors.Control;
 			this.label9.Name = "label9";
-			componentResourceManager.ApplyResources(this.LabelNumericDesc, "LabelNumericDesc");
+			resources.ApplyResources(this.LabelNumericDesc, "LabelNumericDesc");
 			this.LabelNumericDesc.BackColor = System.Drawing.Color.Transparent;
 			this.LabelNumericDesc.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.LabelNumericDesc.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.LabelNumericDesc.Name = "LabelNumericDesc";
-			componentResourceManager.ApplyResources(this.LabelNumericHeader, "LabelNumericHeader");
+			resources.ApplyResources(this.LabelNumericHeader, "LabelNumericHeader");
 			this.LabelNumericHeader.BackColor = System.Drawing.Color.Transparent;
 			this.LabelNumericHeader.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.LabelNumericHeader.Name = "LabelNumericHeader";
-			componentResourceManager.ApplyResources(this.tableLayoutPanel6, "tableLayoutPanel6");
+			resources.ApplyResources(this.tableLayoutPanel6, "tableLayoutPanel6");
 			this.tableLayoutPanel6.Controls.Add(this.LabelSeperator, 0, 0);
 			this.tableLayoutPanel6.Controls.Add(this.ComboBoxGrouping, 1, 0);
 			this.tableLayoutPanel6.Controls.Add(this.ComboBoxDecimal, 1, 1);
@@ -322,9 +305,9 @@ namespace BelsaTra.App.Options
 			this.tableLayoutPanel6.Controls.Add(this.LabelDecimal, 0, 1);
 			this.tableLayoutPanel6.Controls.Add(this.checkBoxAutoDelimiters, 0, 2);
 			this.tableLayoutPanel6.Name = "tableLayoutPanel6";
-			componentResourceManager.ApplyResources(this.LabelSeperator, "LabelSeperator");
+			resources.ApplyResources(this.LabelSeperator, "LabelSeperator");
 			this.LabelSeperator.Name = "LabelSeperator";
-			componentResourceManager.ApplyResources(this.ComboBoxGrouping, "ComboBoxGrouping");
+			resources.ApplyResources(this.ComboBoxGrouping, "ComboBoxGrouping");
 			this.ComboBoxGrouping.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.ComboBoxGrouping.FormattingEnabled = true;
 			this.ComboBoxGrouping.Name = "ComboBoxGrouping";
@@ -332,72 +315,72 @@ namespace BelsaTra.App.Options
 			this.ComboBoxDecimal.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.ComboBoxDecimal.FormattingEnabled = true;
 			this.ComboBoxDecimal.Items.AddRange(new object[] {
-            componentResourceManager.GetString("ComboBoxDecimal.Items"),
-            componentResourceManager.GetString("ComboBoxDecimal.Items1")});
-			componentResourceManager.ApplyResources(this.ComboBoxDecimal, "ComboBoxDecimal");
+            resources.GetString("ComboBoxDecimal.Items"),
+            resources.GetString("ComboBoxDecimal.Items1")});
+			resources.ApplyResources(this.ComboBoxDecimal, "ComboBoxDecimal");
 			this.ComboBoxDecimal.Name = "ComboBoxDecimal";
 			this.ComboBoxDecimal.SelectedIndexChanged += new System.EventHandler(this.ComboBoxDecimal_SelectedIndexChanged);
-			componentResourceManager.ApplyResources(this.LabelSampleTitle, "LabelSampleTitle");
+			resources.ApplyResources(this.LabelSampleTitle, "LabelSampleTitle");
 			this.LabelSampleTitle.Name = "LabelSampleTitle";
-			componentResourceManager.ApplyResources(this.LabelSample, "LabelSample");
+			resources.ApplyResources(this.LabelSample, "LabelSample");
 			this.LabelSample.Name = "LabelSample";
-			componentResourceManager.ApplyResources(this.LabelDecimal, "LabelDecimal");
+			resources.ApplyResources(this.LabelDecimal, "LabelDecimal");
 			this.LabelDecimal.Name = "LabelDecimal";
-			componentResourceManager.ApplyResources(this.checkBoxAutoDelimiters, "checkBoxAutoDelimiters");
+			resources.ApplyResources(this.checkBoxAutoDelimiters, "checkBoxAutoDelimiters");
 			this.tableLayoutPanel6.SetColumnSpan(this.checkBoxAutoDelimiters, 4);
 			this.checkBoxAutoDelimiters.Name = "checkBoxAutoDelimiters";
 			this.checkBoxAutoDelimiters.UseVisualStyleBackColor = true;
 			this.checkBoxAutoDelimiters.CheckedChanged += new System.EventHandler(this.checkBoxAutoDelimiters_CheckedChanged);
-			componentResourceManager.ApplyResources(this.label7, "label7");
+			resources.ApplyResources(this.label7, "label7");
 			this.label7.BackColor = System.Drawing.SystemColors.Control;
 			this.label7.Name = "label7";
-			componentResourceManager.ApplyResources(this.LabelCombineDesc, "LabelCombineDesc");
+			resources.ApplyResources(this.LabelCombineDesc, "LabelCombineDesc");
 			this.LabelCombineDesc.BackColor = System.Drawing.Color.Transparent;
 			this.LabelCombineDesc.Name = "LabelCombineDesc";
-			componentResourceManager.ApplyResources(this.LabelConvertDesc, "LabelConvertDesc");
+			resources.ApplyResources(this.LabelConvertDesc, "LabelConvertDesc");
 			this.LabelConvertDesc.BackColor = System.Drawing.Color.Transparent;
 			this.LabelConvertDesc.Name = "LabelConvertDesc";
-			componentResourceManager.ApplyResources(this.LabelCombineHeader, "LabelCombineHeader");
+			resources.ApplyResources(this.LabelCombineHeader, "LabelCombineHeader");
 			this.LabelCombineHeader.BackColor = System.Drawing.Color.Transparent;
 			this.LabelCombineHeader.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.LabelCombineHeader.Name = "LabelCombineHeader";
-			componentResourceManager.ApplyResources(this.label3, "label3");
+			resources.ApplyResources(this.label3, "label3");
 			this.label3.BackColor = System.Drawing.SystemColors.Control;
 			this.label3.Name = "label3";
-			componentResourceManager.ApplyResources(this.LabelConvertHeader, "LabelConvertHeader");
+			resources.ApplyResources(this.LabelConvertHeader, "LabelConvertHeader");
 			this.LabelConvertHeader.BackColor = System.Drawing.Color.Transparent;
 			this.LabelConvertHeader.ForeColor = System.Drawing.Color.RoyalBlue;
 			this.LabelConvertHeader.Name = "LabelConvertHeader";
-			componentResourceManager.ApplyResources(this.CheckBoxCombine, "CheckBoxCombine");
+			resources.ApplyResources(this.CheckBoxCombine, "CheckBoxCombine");
 			this.CheckBoxCombine.Name = "CheckBoxCombine";
 			this.CheckBoxCombine.UseVisualStyleBackColor = true;
 			this.CheckBoxCombine.CheckedChanged += new System.EventHandler(this.CheckBoxCombine_CheckedChanged);
-			componentResourceManager.ApplyResources(this.CheckBoxNonTableContent, "CheckBoxNonTableContent");
+			resources.ApplyResources(this.CheckBoxNonTableContent, "CheckBoxNonTableContent");
 			this.CheckBoxNonTableContent.Name = "CheckBoxNonTableContent";
 			this.CheckBoxNonTableContent.UseVisualStyleBackColor = true;
 			this.CheckBoxNonTableContent.CheckedChanged += new System.EventHandler(this.CheckBoxNonTableContent_CheckedChanged);
-			componentResourceManager.ApplyResources(this.tableLayoutPanel3, "tableLayoutPanel3");
+			resources.ApplyResources(this.tableLayoutPanel3, "tableLayoutPanel3");
 			this.tableLayoutPanel3.Controls.Add(this.panel3, 0, 0);
 			this.tableLayoutPanel3.Name = "tableLayoutPanel3";
-			componentResourceManager.ApplyResources(this.panel3, "panel3");
+			resources.ApplyResources(this.panel3, "panel3");
 			this.panel3.BackColor = System.Drawing.Color.Transparent;
 			this.tableLayoutPanel3.SetColumnSpan(this.panel3, 2);
 			this.panel3.Controls.Add(this.LabelExcelHeader);
 			this.panel3.Controls.Add(this.PictureIcon);
 			this.panel3.Name = "panel3";
-			componentResourceManager.ApplyResources(this.LabelExcelHeader, "LabelExcelHeader");
+			resources.ApplyResources(this.LabelExcelHeader, "LabelExcelHeader");
 			this.LabelExcelHeader.ForeColor = System.Drawing.Color.Blue;
 			this.LabelExcelHeader.Name = "LabelExcelHeader";
-			componentResourceManager.ApplyResources(this.PictureIcon, "PictureIcon");
+			resources.ApplyResources(this.PictureIcon, "PictureIcon");
 			this.PictureIcon.Name = "PictureIcon";
 			this.PictureIcon.TabStop = false;
-			componentResourceManager.ApplyResources(this, "$this");
-			base.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
-			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-			base.Controls.Add(this.PanelConvertExcel);
-			base.MaximumSize = new System.Drawing.Size(1280, 1280);
-			base.MinimumSize = new System.Drawing.Size(463, 365);
-			base.Name = "ExcelOptions";
+			resources.ApplyResources(this, "$this");
+			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+			this.Controls.Add(this.PanelConvertExcel);
+			this.MaximumSize = new System.Drawing.Size(1280, 1280);
+			this.MinimumSize = new System.Drawing.Size(463, 365);
+			this.Name = "ExcelOptions";
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
 			this.PanelConvertExcel.ResumeLayout(false);
 			this.PanelConvertExcel.PerformLayout();

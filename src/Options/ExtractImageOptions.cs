@@ -14,8 +14,7 @@ namespace BelsaTra.App.Options {
             PanelConvertImages.BackgroundImage = Properties.Resources.options_header_tile_small_20x60;
             PictureBoxImages.Image = Properties.Resources.extract__images;
             Application application = Application.Instance;
-            string sLabelFormatDescText = string.Format(LabelFormatDesc.Text, application.ProductName);
-            LabelFormatDesc.Text = sLabelFormatDescText;
+            LabelFormatDesc.Text = string.Format(LabelFormatDesc.Text, application.ProductName);
             InitializeOptions();
         }
         private void InitializeOptions()
@@ -120,13 +119,13 @@ namespace BelsaTra.App.Options {
                     ComboTargetFolder.Items.Add(dtSelectedItem);
                     ComboTargetFolder.SelectedItem = dtSelectedItem;
                     int cb = ComboTargetFolder.Items.Count;
-                    string[] sDict = new string[cb];
+                    string[] folderPaths = new string[cb];
                     for (int i = 0; i < cb; i++)
                     {
-                        sDict[i] = (ComboTargetFolder.Items[i] as DirectoryComboItem).Path;
+                        folderPaths[i] = (ComboTargetFolder.Items[i] as DirectoryComboItem).Path;
                     }
                     OptionsStorage.Current.ImageCurrentSelectedFolder = dtSelectedItem.Path;
-                    OptionsStorage.Current.ImageTargetFolderList = sDict;
+                    OptionsStorage.Current.ImageTargetFolderList = folderPaths;
                 }
                 else
                 {

@@ -22,10 +22,8 @@ namespace BelsaTra.App.Options
             PictureBoxIcon.Image = Resources.html_32x32;
             panel2.BackgroundImage = Resources.options_header_tile_small_20x60;
             var app = Application.Instance;
-            var str = string.Format(LabelImageDesc.Text, app.ProductName);
-            LabelImageDesc.Text = str;
-            var str2 = string.Format(LabelImageFormatDesc.Text, app.ProductName);
-            LabelImageFormatDesc.Text = str2;
+            LabelImageDesc.Text = string.Format(LabelImageDesc.Text, app.ProductName);
+            LabelImageFormatDesc.Text = string.Format(LabelImageFormatDesc.Text, app.ProductName);
             Refresh();
         }
 
@@ -35,7 +33,7 @@ namespace BelsaTra.App.Options
             var numberDecimalSeparator = numberFormat.NumberDecimalSeparator;
             var numberGroupSeparator = numberFormat.NumberGroupSeparator;
             var negativeSign = numberFormat.NegativeSign;
-            var str4 = e.KeyChar.ToString();
+            var keyText = e.KeyChar.ToString();
             if (char.IsDigit(e.KeyChar))
             {
                 if (bEditGray && e.KeyChar == '0')
@@ -52,7 +50,7 @@ namespace BelsaTra.App.Options
                     return;
                 }
             }
-            else if ((!str4.Equals(numberDecimalSeparator) && !str4.Equals(numberGroupSeparator) && !str4.Equals(negativeSign)) || !allowSeperators)
+            else if ((!keyText.Equals(numberDecimalSeparator) && !keyText.Equals(numberGroupSeparator) && !keyText.Equals(negativeSign)) || !allowSeperators)
             {
                 if (e.KeyChar == '\b')
                 {
@@ -264,7 +262,7 @@ namespace BelsaTra.App.Options
             }
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void CheckBoxWidth_CheckedChanged(object sender, EventArgs e)
         {
             if (!bDoingInit)
             {
@@ -529,7 +527,7 @@ namespace BelsaTra.App.Options
 
         private void InitializeComponent()
         {
-            var manager = new ComponentResourceManager(typeof(HtmlOptions));
+            var resources = new ComponentResourceManager(typeof(HtmlOptions));
             this.PanelConvertHTML = new Panel();
             this.LabelReconDescHtml = new BlueLabel();
             this.LabelReconHeadingHtml = new Label();
@@ -592,7 +590,7 @@ namespace BelsaTra.App.Options
             // 
             // PanelConvertHTML
             // 
-            manager.ApplyResources(this.PanelConvertHTML, "PanelConvertHTML");
+            resources.ApplyResources(this.PanelConvertHTML, "PanelConvertHTML");
             this.PanelConvertHTML.Controls.Add(this.LabelReconDescHtml);
             this.PanelConvertHTML.Controls.Add(this.LabelReconHeadingHtml);
             this.PanelConvertHTML.Controls.Add(this.PanelReconMode);
@@ -618,27 +616,27 @@ namespace BelsaTra.App.Options
             // 
             // LabelReconDescHtml
             // 
-            manager.ApplyResources(this.LabelReconDescHtml, "LabelReconDescHtml");
+            resources.ApplyResources(this.LabelReconDescHtml, "LabelReconDescHtml");
             this.LabelReconDescHtml.BackColor = Color.Transparent;
             this.LabelReconDescHtml.Name = "LabelReconDescHtml";
             // 
             // LabelReconHeadingHtml
             // 
-            manager.ApplyResources(this.LabelReconHeadingHtml, "LabelReconHeadingHtml");
+            resources.ApplyResources(this.LabelReconHeadingHtml, "LabelReconHeadingHtml");
             this.LabelReconHeadingHtml.BackColor = Color.Transparent;
             this.LabelReconHeadingHtml.ForeColor = Color.RoyalBlue;
             this.LabelReconHeadingHtml.Name = "LabelReconHeadingHtml";
             // 
             // PanelReconMode
             // 
-            manager.ApplyResources(this.PanelReconMode, "PanelReconMode");
+            resources.ApplyResources(this.PanelReconMode, "PanelReconMode");
             this.PanelReconMode.Controls.Add(this.RadioButtonExactHTML);
             this.PanelReconMode.Controls.Add(this.RadioButtonContinuousHTML);
             this.PanelReconMode.Name = "PanelReconMode";
             // 
             // RadioButtonExactHTML
             // 
-            manager.ApplyResources(this.RadioButtonExactHTML, "RadioButtonExactHTML");
+            resources.ApplyResources(this.RadioButtonExactHTML, "RadioButtonExactHTML");
             this.RadioButtonExactHTML.Name = "RadioButtonExactHTML";
             this.RadioButtonExactHTML.TabStop = true;
             this.RadioButtonExactHTML.UseVisualStyleBackColor = true;
@@ -646,7 +644,7 @@ namespace BelsaTra.App.Options
             // 
             // RadioButtonContinuousHTML
             // 
-            manager.ApplyResources(this.RadioButtonContinuousHTML, "RadioButtonContinuousHTML");
+            resources.ApplyResources(this.RadioButtonContinuousHTML, "RadioButtonContinuousHTML");
             this.RadioButtonContinuousHTML.Name = "RadioButtonContinuousHTML";
             this.RadioButtonContinuousHTML.TabStop = true;
             this.RadioButtonContinuousHTML.UseVisualStyleBackColor = true;
@@ -654,7 +652,7 @@ namespace BelsaTra.App.Options
             // 
             // PanelNav
             // 
-            manager.ApplyResources(this.PanelNav, "PanelNav");
+            resources.ApplyResources(this.PanelNav, "PanelNav");
             this.PanelNav.Controls.Add(this.PiictureBoxHtmlPreview);
             this.PanelNav.Controls.Add(this.PanelMultiple);
             this.PanelNav.Controls.Add(this.RadioButtonMultiple);
@@ -667,13 +665,13 @@ namespace BelsaTra.App.Options
             // 
             // PiictureBoxHtmlPreview
             // 
-            manager.ApplyResources(this.PiictureBoxHtmlPreview, "PiictureBoxHtmlPreview");
+            resources.ApplyResources(this.PiictureBoxHtmlPreview, "PiictureBoxHtmlPreview");
             this.PiictureBoxHtmlPreview.Name = "PiictureBoxHtmlPreview";
             this.PiictureBoxHtmlPreview.TabStop = false;
             // 
             // PanelMultiple
             // 
-            manager.ApplyResources(this.PanelMultiple, "PanelMultiple");
+            resources.ApplyResources(this.PanelMultiple, "PanelMultiple");
             this.PanelMultiple.Controls.Add(this.RadioButtonMultiHeadings);
             this.PanelMultiple.Controls.Add(this.RadioButtonMultiBookmarks);
             this.PanelMultiple.Controls.Add(this.RadioButtonMultiPages);
@@ -681,7 +679,7 @@ namespace BelsaTra.App.Options
             // 
             // RadioButtonMultiHeadings
             // 
-            manager.ApplyResources(this.RadioButtonMultiHeadings, "RadioButtonMultiHeadings");
+            resources.ApplyResources(this.RadioButtonMultiHeadings, "RadioButtonMultiHeadings");
             this.RadioButtonMultiHeadings.Name = "RadioButtonMultiHeadings";
             this.RadioButtonMultiHeadings.TabStop = true;
             this.RadioButtonMultiHeadings.UseVisualStyleBackColor = true;
@@ -689,7 +687,7 @@ namespace BelsaTra.App.Options
             // 
             // RadioButtonMultiBookmarks
             // 
-            manager.ApplyResources(this.RadioButtonMultiBookmarks, "RadioButtonMultiBookmarks");
+            resources.ApplyResources(this.RadioButtonMultiBookmarks, "RadioButtonMultiBookmarks");
             this.RadioButtonMultiBookmarks.Name = "RadioButtonMultiBookmarks";
             this.RadioButtonMultiBookmarks.TabStop = true;
             this.RadioButtonMultiBookmarks.UseVisualStyleBackColor = true;
@@ -697,7 +695,7 @@ namespace BelsaTra.App.Options
             // 
             // RadioButtonMultiPages
             // 
-            manager.ApplyResources(this.RadioButtonMultiPages, "RadioButtonMultiPages");
+            resources.ApplyResources(this.RadioButtonMultiPages, "RadioButtonMultiPages");
             this.RadioButtonMultiPages.Name = "RadioButtonMultiPages";
             this.RadioButtonMultiPages.TabStop = true;
             this.RadioButtonMultiPages.UseVisualStyleBackColor = true;
@@ -705,7 +703,7 @@ namespace BelsaTra.App.Options
             // 
             // RadioButtonMultiple
             // 
-            manager.ApplyResources(this.RadioButtonMultiple, "RadioButtonMultiple");
+            resources.ApplyResources(this.RadioButtonMultiple, "RadioButtonMultiple");
             this.RadioButtonMultiple.Name = "RadioButtonMultiple";
             this.RadioButtonMultiple.TabStop = true;
             this.RadioButtonMultiple.UseVisualStyleBackColor = true;
@@ -713,28 +711,28 @@ namespace BelsaTra.App.Options
             // 
             // CheckBoxNavHeadings
             // 
-            manager.ApplyResources(this.CheckBoxNavHeadings, "CheckBoxNavHeadings");
+            resources.ApplyResources(this.CheckBoxNavHeadings, "CheckBoxNavHeadings");
             this.CheckBoxNavHeadings.Name = "CheckBoxNavHeadings";
             this.CheckBoxNavHeadings.UseVisualStyleBackColor = true;
             this.CheckBoxNavHeadings.CheckedChanged += new EventHandler(this.CheckBoxNavHeadings_CheckedChanged);
             // 
             // CheckBoxNavBookmarks
             // 
-            manager.ApplyResources(this.CheckBoxNavBookmarks, "CheckBoxNavBookmarks");
+            resources.ApplyResources(this.CheckBoxNavBookmarks, "CheckBoxNavBookmarks");
             this.CheckBoxNavBookmarks.Name = "CheckBoxNavBookmarks";
             this.CheckBoxNavBookmarks.UseVisualStyleBackColor = true;
             this.CheckBoxNavBookmarks.CheckedChanged += new EventHandler(this.CheckBoxNavBookmarks_CheckedChanged);
             // 
             // CheckBoxNavPages
             // 
-            manager.ApplyResources(this.CheckBoxNavPages, "CheckBoxNavPages");
+            resources.ApplyResources(this.CheckBoxNavPages, "CheckBoxNavPages");
             this.CheckBoxNavPages.Name = "CheckBoxNavPages";
             this.CheckBoxNavPages.UseVisualStyleBackColor = true;
             this.CheckBoxNavPages.CheckedChanged += new EventHandler(this.CheckBoxNavPages_CheckedChanged);
             // 
             // RadioButtonSingleFrame
             // 
-            manager.ApplyResources(this.RadioButtonSingleFrame, "RadioButtonSingleFrame");
+            resources.ApplyResources(this.RadioButtonSingleFrame, "RadioButtonSingleFrame");
             this.RadioButtonSingleFrame.Name = "RadioButtonSingleFrame";
             this.RadioButtonSingleFrame.TabStop = true;
             this.RadioButtonSingleFrame.UseVisualStyleBackColor = true;
@@ -742,7 +740,7 @@ namespace BelsaTra.App.Options
             // 
             // RadioButtonSingleNoNav
             // 
-            manager.ApplyResources(this.RadioButtonSingleNoNav, "RadioButtonSingleNoNav");
+            resources.ApplyResources(this.RadioButtonSingleNoNav, "RadioButtonSingleNoNav");
             this.RadioButtonSingleNoNav.Name = "RadioButtonSingleNoNav";
             this.RadioButtonSingleNoNav.TabStop = true;
             this.RadioButtonSingleNoNav.UseVisualStyleBackColor = true;
@@ -750,71 +748,71 @@ namespace BelsaTra.App.Options
             // 
             // LabelNavDesc
             // 
-            manager.ApplyResources(this.LabelNavDesc, "LabelNavDesc");
+            resources.ApplyResources(this.LabelNavDesc, "LabelNavDesc");
             this.LabelNavDesc.BackColor = Color.Transparent;
             this.LabelNavDesc.Name = "LabelNavDesc";
             // 
             // LabelNavHeader
             // 
-            manager.ApplyResources(this.LabelNavHeader, "LabelNavHeader");
+            resources.ApplyResources(this.LabelNavHeader, "LabelNavHeader");
             this.LabelNavHeader.BackColor = Color.Transparent;
             this.LabelNavHeader.ForeColor = Color.RoyalBlue;
             this.LabelNavHeader.Name = "LabelNavHeader";
             // 
             // label12
             // 
-            manager.ApplyResources(this.label12, "label12");
+            resources.ApplyResources(this.label12, "label12");
             this.label12.BackColor = SystemColors.Control;
             this.label12.Name = "label12";
             // 
             // CheckBoxWidth
             // 
-            manager.ApplyResources(this.CheckBoxWidth, "CheckBoxWidth");
+            resources.ApplyResources(this.CheckBoxWidth, "CheckBoxWidth");
             this.CheckBoxWidth.Name = "CheckBoxWidth";
             this.CheckBoxWidth.UseVisualStyleBackColor = true;
-            this.CheckBoxWidth.CheckedChanged += new EventHandler(this.checkBox1_CheckedChanged);
+            this.CheckBoxWidth.CheckedChanged += new EventHandler(this.CheckBoxWidth_CheckedChanged);
             // 
             // TableLayoutPix
             // 
-            manager.ApplyResources(this.TableLayoutPix, "TableLayoutPix");
+            resources.ApplyResources(this.TableLayoutPix, "TableLayoutPix");
             this.TableLayoutPix.Controls.Add(this.LabelWidthPix, 0, 0);
             this.TableLayoutPix.Controls.Add(this.TextBoxWidthPix, 1, 0);
             this.TableLayoutPix.Name = "TableLayoutPix";
             // 
             // LabelWidthPix
             // 
-            manager.ApplyResources(this.LabelWidthPix, "LabelWidthPix");
+            resources.ApplyResources(this.LabelWidthPix, "LabelWidthPix");
             this.LabelWidthPix.Name = "LabelWidthPix";
             // 
             // TextBoxWidthPix
             // 
-            manager.ApplyResources(this.TextBoxWidthPix, "TextBoxWidthPix");
+            resources.ApplyResources(this.TextBoxWidthPix, "TextBoxWidthPix");
             this.TextBoxWidthPix.Name = "TextBoxWidthPix";
             this.TextBoxWidthPix.TextChanged += new EventHandler(this.TextBoxWidthPix_TextChanged);
             this.TextBoxWidthPix.KeyPress += new KeyPressEventHandler(this.TextBoxWidthPix_KeyPress);
             // 
             // LabelWidthDesc
             // 
-            manager.ApplyResources(this.LabelWidthDesc, "LabelWidthDesc");
+            resources.ApplyResources(this.LabelWidthDesc, "LabelWidthDesc");
             this.LabelWidthDesc.BackColor = Color.Transparent;
             this.LabelWidthDesc.Name = "LabelWidthDesc";
             // 
             // LabelWidthHeader
             // 
-            manager.ApplyResources(this.LabelWidthHeader, "LabelWidthHeader");
+            resources.ApplyResources(this.LabelWidthHeader, "LabelWidthHeader");
             this.LabelWidthHeader.BackColor = Color.Transparent;
             this.LabelWidthHeader.ForeColor = Color.RoyalBlue;
             this.LabelWidthHeader.Name = "LabelWidthHeader";
             // 
             // label7
             // 
-            manager.ApplyResources(this.label7, "label7");
+            resources.ApplyResources(this.label7, "label7");
             this.label7.BackColor = SystemColors.Control;
             this.label7.Name = "label7";
             // 
             // TableLayoutPanelFormat
             // 
-            manager.ApplyResources(this.TableLayoutPanelFormat, "TableLayoutPanelFormat");
+            resources.ApplyResources(this.TableLayoutPanelFormat, "TableLayoutPanelFormat");
             this.TableLayoutPanelFormat.Controls.Add(this.LabelFormat, 0, 0);
             this.TableLayoutPanelFormat.Controls.Add(this.ComboBoxImageFormat, 1, 0);
             this.TableLayoutPanelFormat.Name = "TableLayoutPanelFormat";
@@ -822,60 +820,60 @@ namespace BelsaTra.App.Options
             // LabelFormat
             // 
             this.LabelFormat.AutoEllipsis = true;
-            manager.ApplyResources(this.LabelFormat, "LabelFormat");
+            resources.ApplyResources(this.LabelFormat, "LabelFormat");
             this.LabelFormat.Name = "LabelFormat";
             // 
             // ComboBoxImageFormat
             // 
             this.ComboBoxImageFormat.DropDownStyle = ComboBoxStyle.DropDownList;
             this.ComboBoxImageFormat.FormattingEnabled = true;
-            this.ComboBoxImageFormat.Items.AddRange(new object[] { manager.GetString("ComboBoxImageFormat.Items"), manager.GetString("ComboBoxImageFormat.Items1"), manager.GetString("ComboBoxImageFormat.Items2"), manager.GetString("ComboBoxImageFormat.Items3") });
-            manager.ApplyResources(this.ComboBoxImageFormat, "ComboBoxImageFormat");
+            this.ComboBoxImageFormat.Items.AddRange(new object[] { resources.GetString("ComboBoxImageFormat.Items"), resources.GetString("ComboBoxImageFormat.Items1"), resources.GetString("ComboBoxImageFormat.Items2"), resources.GetString("ComboBoxImageFormat.Items3") });
+            resources.ApplyResources(this.ComboBoxImageFormat, "ComboBoxImageFormat");
             this.ComboBoxImageFormat.Name = "ComboBoxImageFormat";
             this.ComboBoxImageFormat.SelectedIndexChanged += new EventHandler(this.ComboBoxImageFormat_SelectedIndexChanged);
             // 
             // LabelImageFormatDesc
             // 
-            manager.ApplyResources(this.LabelImageFormatDesc, "LabelImageFormatDesc");
+            resources.ApplyResources(this.LabelImageFormatDesc, "LabelImageFormatDesc");
             this.LabelImageFormatDesc.BackColor = Color.Transparent;
             this.LabelImageFormatDesc.Name = "LabelImageFormatDesc";
             // 
             // LabelImageFormatHeader
             // 
-            manager.ApplyResources(this.LabelImageFormatHeader, "LabelImageFormatHeader");
+            resources.ApplyResources(this.LabelImageFormatHeader, "LabelImageFormatHeader");
             this.LabelImageFormatHeader.BackColor = Color.Transparent;
             this.LabelImageFormatHeader.ForeColor = Color.RoyalBlue;
             this.LabelImageFormatHeader.Name = "LabelImageFormatHeader";
             // 
             // label4
             // 
-            manager.ApplyResources(this.label4, "label4");
+            resources.ApplyResources(this.label4, "label4");
             this.label4.BackColor = SystemColors.Control;
             this.label4.Name = "label4";
             // 
             // TableLayoutPictureBox
             // 
-            manager.ApplyResources(this.TableLayoutPictureBox, "TableLayoutPictureBox");
+            resources.ApplyResources(this.TableLayoutPictureBox, "TableLayoutPictureBox");
             this.TableLayoutPictureBox.Controls.Add(this.PictureBoxImages, 1, 0);
             this.TableLayoutPictureBox.Name = "TableLayoutPictureBox";
             // 
             // PictureBoxImages
             // 
             this.PictureBoxImages.BackColor = Color.Transparent;
-            manager.ApplyResources(this.PictureBoxImages, "PictureBoxImages");
+            resources.ApplyResources(this.PictureBoxImages, "PictureBoxImages");
             this.PictureBoxImages.Name = "PictureBoxImages";
             this.PictureBoxImages.TabStop = false;
             // 
             // PanelImages
             // 
-            manager.ApplyResources(this.PanelImages, "PanelImages");
+            resources.ApplyResources(this.PanelImages, "PanelImages");
             this.PanelImages.Controls.Add(this.RadioButtonIncludeImages);
             this.PanelImages.Controls.Add(this.RadioButtonRemoveImages);
             this.PanelImages.Name = "PanelImages";
             // 
             // RadioButtonIncludeImages
             // 
-            manager.ApplyResources(this.RadioButtonIncludeImages, "RadioButtonIncludeImages");
+            resources.ApplyResources(this.RadioButtonIncludeImages, "RadioButtonIncludeImages");
             this.RadioButtonIncludeImages.Name = "RadioButtonIncludeImages";
             this.RadioButtonIncludeImages.TabStop = true;
             this.RadioButtonIncludeImages.UseVisualStyleBackColor = true;
@@ -883,7 +881,7 @@ namespace BelsaTra.App.Options
             // 
             // RadioButtonRemoveImages
             // 
-            manager.ApplyResources(this.RadioButtonRemoveImages, "RadioButtonRemoveImages");
+            resources.ApplyResources(this.RadioButtonRemoveImages, "RadioButtonRemoveImages");
             this.RadioButtonRemoveImages.Name = "RadioButtonRemoveImages";
             this.RadioButtonRemoveImages.TabStop = true;
             this.RadioButtonRemoveImages.UseVisualStyleBackColor = true;
@@ -891,19 +889,19 @@ namespace BelsaTra.App.Options
             // 
             // LabelImageDesc
             // 
-            manager.ApplyResources(this.LabelImageDesc, "LabelImageDesc");
+            resources.ApplyResources(this.LabelImageDesc, "LabelImageDesc");
             this.LabelImageDesc.BackColor = Color.Transparent;
             this.LabelImageDesc.Name = "LabelImageDesc";
             // 
             // tableLayoutPanel3
             // 
-            manager.ApplyResources(this.tableLayoutPanel3, "tableLayoutPanel3");
+            resources.ApplyResources(this.tableLayoutPanel3, "tableLayoutPanel3");
             this.tableLayoutPanel3.Controls.Add(this.panel2, 0, 0);
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             // 
             // panel2
             // 
-            manager.ApplyResources(this.panel2, "panel2");
+            resources.ApplyResources(this.panel2, "panel2");
             this.panel2.BackColor = Color.Transparent;
             this.tableLayoutPanel3.SetColumnSpan(this.panel2, 2);
             this.panel2.Controls.Add(this.PictureBoxIcon);
@@ -912,13 +910,13 @@ namespace BelsaTra.App.Options
             // 
             // PictureBoxIcon
             // 
-            manager.ApplyResources(this.PictureBoxIcon, "PictureBoxIcon");
+            resources.ApplyResources(this.PictureBoxIcon, "PictureBoxIcon");
             this.PictureBoxIcon.Name = "PictureBoxIcon";
             this.PictureBoxIcon.TabStop = false;
             // 
             // LabelHTMLHeader
             // 
-            manager.ApplyResources(this.LabelHTMLHeader, "LabelHTMLHeader");
+            resources.ApplyResources(this.LabelHTMLHeader, "LabelHTMLHeader");
             this.LabelHTMLHeader.AutoEllipsis = true;
             this.LabelHTMLHeader.BackColor = Color.Transparent;
             this.LabelHTMLHeader.ForeColor = Color.Blue;
@@ -926,18 +924,18 @@ namespace BelsaTra.App.Options
             // 
             // LabelImageHeader
             // 
-            manager.ApplyResources(this.LabelImageHeader, "LabelImageHeader");
+            resources.ApplyResources(this.LabelImageHeader, "LabelImageHeader");
             this.LabelImageHeader.BackColor = Color.Transparent;
             this.LabelImageHeader.ForeColor = Color.RoyalBlue;
             this.LabelImageHeader.Name = "LabelImageHeader";
             // 
             // $this
             // 
-            manager.ApplyResources(this, "$this");
+            resources.ApplyResources(this, "$this");
             this.AutoScaleMode = AutoScaleMode.Dpi;
             this.Controls.Add(this.PanelConvertHTML);
-            this.MaximumSize = new Size(0x500, 0x500);
-            this.MinimumSize = new Size(0x1cf, 0x16d);
+            this.MaximumSize = new Size(1280, 1280);
+            this.MinimumSize = new Size(463, 365);
             this.Name = "HtmlOptions";
             this.PanelConvertHTML.ResumeLayout(false);
             this.PanelConvertHTML.PerformLayout();

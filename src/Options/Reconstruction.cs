@@ -14,8 +14,7 @@ namespace BelsaTra.App.Options
             InitializeComponent();
 
             Application app = Application.Instance;
-            string s = string.Format(LabelRotationDesc.Text, app.ProductName);
-            LabelRotationDesc.Text = s;
+            LabelRotationDesc.Text = string.Format(LabelRotationDesc.Text, app.ProductName);
 
             // Set icons
             this.PictureBoxIcon.Image = BelsaTra.App.Properties.Resources.reconstruction;

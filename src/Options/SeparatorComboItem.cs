@@ -26,7 +26,7 @@ namespace BelsaTra.App.Options
 		public static void Load(ComboBox comboBox, char[] values, char selected, char otherValue)
 		{
 			comboBox.Items.Clear();
-			SeparatorComboItem separatorComboItem = null;
+			SeparatorComboItem itemToSelect = null;
 			foreach (char value in values)
 			{
 				SeparatorComboItem item = null;
@@ -53,14 +53,14 @@ namespace BelsaTra.App.Options
 				}
 				if (value == selected)
 				{
-					separatorComboItem = item;
+					itemToSelect = item;
 				}
 			}
 			comboBox.DisplayMember = "Name";
 			comboBox.ValueMember = "Value";
-			if (separatorComboItem != null)
+			if (itemToSelect != null)
 			{
-				comboBox.SelectedItem = separatorComboItem;
+				comboBox.SelectedItem = itemToSelect;
 			}
 		}
 

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using LocalSettings = BelsaTra.App.Properties.Resources;
 
 namespace BelsaTra.App.Options
 {
@@ -214,7 +213,7 @@ namespace BelsaTra.App.Options
         /// </summary>
         /// <param name="sender">Always radio button</param>
         /// <param name="e">Change event</param>
-        private void RadioButtonTextEvery_Click(object sender, EventArgs e)
+        private void RadioButtonTextEvery_CheckedChanged(object sender, EventArgs e)
         {
             // Commit change
             if (!this.bDoingInit)
@@ -228,7 +227,7 @@ namespace BelsaTra.App.Options
         /// </summary>
         /// <param name="sender">Auto radio button</param>
         /// <param name="e">Change event</param>
-        private void RadioButtonTextAuto_Click(object sender, EventArgs e)
+        private void RadioButtonTextAuto_CheckedChanged(object sender, EventArgs e)
         {
             // Commit change
             if (!this.bDoingInit)
@@ -242,7 +241,7 @@ namespace BelsaTra.App.Options
         /// </summary>
         /// <param name="sender">Never radio button</param>
         /// <param name="e">Change event</param>
-        private void RadioButtonTextNever_Click(object sender, EventArgs e)
+        private void RadioButtonTextNever_CheckedChanged(object sender, EventArgs e)
         {
             // Commit change
             if (!this.bDoingInit)
@@ -379,7 +378,7 @@ namespace BelsaTra.App.Options
         {
             if (code.ToLower() == "au")
             {
-                return "<" + LocalSettings.OCRAutomatic + ">";
+                return "<" + Properties.Resources.OCRAutomatic + ">";
             }
             else
             {
@@ -389,7 +388,7 @@ namespace BelsaTra.App.Options
                     code = "zh-Hans";
 
                 String name = new System.Globalization.CultureInfo(code, false).EnglishName;
-                String localName = LocalSettings.ResourceManager.GetString(name);
+                String localName = Properties.Resources.ResourceManager.GetString(name);
                 if (localName != null)
                 {
                     int idx = localName.IndexOf("(");
@@ -705,7 +704,7 @@ namespace BelsaTra.App.Options
             this.RadioButtonTextEvery.Name = "RadioButtonTextEvery";
             this.RadioButtonTextEvery.TabStop = true;
             this.RadioButtonTextEvery.UseVisualStyleBackColor = true;
-            this.RadioButtonTextEvery.CheckedChanged += new EventHandler(this.RadioButtonTextEvery_Click);
+            this.RadioButtonTextEvery.CheckedChanged += new EventHandler(this.RadioButtonTextEvery_CheckedChanged);
             //
             // RadioButtonTextAuto
             //
@@ -713,7 +712,7 @@ namespace BelsaTra.App.Options
             this.RadioButtonTextAuto.Name = "RadioButtonTextAuto";
             this.RadioButtonTextAuto.TabStop = true;
             this.RadioButtonTextAuto.UseVisualStyleBackColor = true;
-            this.RadioButtonTextAuto.CheckedChanged += new EventHandler(this.RadioButtonTextAuto_Click);
+            this.RadioButtonTextAuto.CheckedChanged += new EventHandler(this.RadioButtonTextAuto_CheckedChanged);
             //
             // RadioButtonTextNever
             //
@@ -721,7 +720,7 @@ namespace BelsaTra.App.Options
             this.RadioButtonTextNever.Name = "RadioButtonTextNever";
             this.RadioButtonTextNever.TabStop = true;
             this.RadioButtonTextNever.UseVisualStyleBackColor = true;
-            this.RadioButtonTextNever.CheckedChanged += new EventHandler(this.RadioButtonTextNever_Click);
+            this.RadioButtonTextNever.CheckedChanged += new EventHandler(this.RadioButtonTextNever_CheckedChanged);
             //
             // TextRecovery
             //
