@@ -243,7 +243,7 @@ namespace BelsaTra.App
             List<string> returnValue = new List<string>();
             foreach (string key in SupportedFileTypes.Keys)
             {
-                returnValue.Add((string)key);
+                returnValue.Add(key);
             }
             return returnValue;
 		} 
@@ -263,18 +263,18 @@ namespace BelsaTra.App
 				foreach (string s in a)
 				{
 					string ext = Path.GetExtension(s).ToLower(CultureInfo.InvariantCulture);
-					bool deferes = false;
+					bool droppable = false;
 					if (DroppableFileTypes.Contains(ext))
 					{
 						ok = true;
-						deferes = true;
+						droppable = true;
 					}
 					if (ext.ToLower() != ".pdf") 
 					{ 
 						cancombine = true; 
 					}
 
-					if (!deferes & cancombine)
+					if (!droppable & cancombine)
 					{
 						ProcessStartInfo psi = new ProcessStartInfo(s);
 						if (File.Exists(s))
@@ -358,8 +358,7 @@ namespace BelsaTra.App
 			{
 				string message = Properties.Resources.TooManyFilesError;
 				message = message.Replace("%s", "500");
-				Form form = this;
-				new SolidMessageBox(form)
+				new SolidMessageBox(this)
 				{
 					Content = message,
 					Text = this.Text,

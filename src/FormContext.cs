@@ -242,39 +242,39 @@ namespace BelsaTra.App
 
             if (toolStripMenuItem != null)
             {
-                foreach (ToolStripItem toolStripItem2 in toolStripMenuItem.DropDownItems)
+                foreach (ToolStripItem childItem in toolStripMenuItem.DropDownItems)
                 {
-                    FindControls(toolStripItem2);
+                    FindControls(childItem);
                 }
             }
             if (toolStripSplitButton != null || toolStripDropDownButton != null)
             {
-                foreach (ToolStripItem toolStripItem2 in ((ToolStripDropDownItem)toolStripItem).DropDownItems)
+                foreach (ToolStripItem childItem in ((ToolStripDropDownItem)toolStripItem).DropDownItems)
                 {
-                    FindControls(toolStripItem2);
+                    FindControls(childItem);
                 }
             }
 
             if (toolStrip != null)
             {
-                foreach (ToolStripItem toolStripItem2 in toolStrip.Items)
+                foreach (ToolStripItem childItem in toolStrip.Items)
                 {
-                    FindControls(toolStripItem2);
+                    FindControls(childItem);
                 }
             }
 
             if (split != null)
             {
-                foreach (Control control2 in split.Controls)
+                foreach (Control childControl in split.Controls)
                 {
-                    FindControls(control2);
+                    FindControls(childControl);
                 }
             }
             else if (control != null && control.Controls.Count > 0)
             {
-                foreach (Control control2 in control.Controls)
+                foreach (Control childControl in control.Controls)
                 {
-                    FindControls(control2);
+                    FindControls(childControl);
                 }
             }
             else if (userControl != null
@@ -293,10 +293,10 @@ namespace BelsaTra.App
             {
                 if (IsActive(sender))
                 {
-                    TreeView treeView2 = sender as TreeView;
-                    if (treeView2.SelectedNode != null)
+                    TreeView treeView = sender as TreeView;
+                    if (treeView.SelectedNode != null)
                     {
-                        value = treeView2.SelectedNode.Name;
+                        value = treeView.SelectedNode.Name;
                     }
                 }
             }
@@ -324,10 +324,10 @@ namespace BelsaTra.App
                     int selectedIndex = comboBox.SelectedIndex;
                     if (selectedIndex != -1)
                     {
-                        value = MacroEngine.FindValueOfIndex((sender as ComboBox), selectedIndex);
+                        value = MacroEngine.FindValueOfIndex(comboBox, selectedIndex);
                         if (comboBox.Items[selectedIndex] is BelsaTra.App.Options.EncodingComboItem)
                         {
-                            value = (comboBox.Items[selectedIndex] as BelsaTra.App.Options.EncodingComboItem).Encoding.WebName.ToString();
+                            value = (comboBox.Items[selectedIndex] as BelsaTra.App.Options.EncodingComboItem).Encoding.WebName;
                         }
                         else if (value.Contains("*.rtf"))
                         {
@@ -472,11 +472,11 @@ namespace BelsaTra.App
                             || toolStripComboBox.Name == "ToolStripComboBoxScanPDFACompliance"
                             )
                         {
-                            value = MacroEngine.FindNameOfIndex((sender as ToolStripComboBox).ComboBox, selectedIndex);
+                            value = MacroEngine.FindNameOfIndex(toolStripComboBox.ComboBox, selectedIndex);
                         }
                         else if (toolStripComboBox.ComboBox.Items[selectedIndex] is BelsaTra.App.Options.EncodingComboItem)
                         {
-                            value = (toolStripComboBox.ComboBox.Items[selectedIndex] as BelsaTra.App.Options.EncodingComboItem).Encoding.WebName.ToString();
+                            value = (toolStripComboBox.ComboBox.Items[selectedIndex] as BelsaTra.App.Options.EncodingComboItem).Encoding.WebName;
                         }
                     }
                 }

@@ -1109,7 +1109,7 @@ namespace BelsaTra.App
 			PathsCommand(new[] { path });
 		}
 
-		private void setWorkingDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
+		private void MenuSetWorkingDirectory_Click(object sender, EventArgs e)
 		{
 			IsActive = false;
 			var dialog = new SolidFolderBrowserDialog(this);
@@ -1508,7 +1508,7 @@ namespace BelsaTra.App
 			MenuSetWorkingDirectory.Name = "MenuSetWorkingDirectory";
 			MenuSetWorkingDirectory.Size = new Size(179, 22);
 			MenuSetWorkingDirectory.Text = "Set Working Directory";
-			MenuSetWorkingDirectory.Click += new EventHandler(setWorkingDirectoryToolStripMenuItem_Click);
+			MenuSetWorkingDirectory.Click += new EventHandler(MenuSetWorkingDirectory_Click);
 			// 
 			// MenuFileExistsTest
 			// 

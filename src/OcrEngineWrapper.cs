@@ -152,7 +152,7 @@ namespace BelsaTra.App
             public static extern int FreeLibraryMSW( IntPtr hModule );
 
             [DllImport( "kernel32.dll", EntryPoint = "GetProcAddress", CharSet = CharSet.Auto, SetLastError = true )]
-            internal static extern IntPtr GetProcAddressMSW( [In] IntPtr hModule, [In, MarshalAs( UnmanagedType.LPStr )] string lpLibFunckName );
+            internal static extern IntPtr GetProcAddressMSW( [In] IntPtr hModule, [In, MarshalAs( UnmanagedType.LPStr )] string lpProcName );
 
             public static int GetOCRLangs( IntPtr hDLL, ref int[] ArrLangs, string tempPath )
             {
@@ -170,14 +170,14 @@ namespace BelsaTra.App
 
             public static uint GetOCRLanguage( IntPtr hDLL, int index, string tempPath )
             {
-                uint nLangs = 0;
+                uint language = 0;
                 IntPtr ptr = GetProcAddressMSW( hDLL, "GetOCRLanguageSimple" );
                 if( ptr != IntPtr.Zero )
                 {
                     _GetOCRLanguage getOCRLanguage = (_GetOCRLanguage)Marshal.GetDelegateForFunctionPointer( ptr, typeof( _GetOCRLanguage ) );
-                    nLangs = getOCRLanguage( index, tempPath );
+                    language = getOCRLanguage( index, tempPath );
                 }
-                return nLangs;
+                return language;
             }
 
 
