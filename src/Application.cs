@@ -663,12 +663,12 @@ namespace BelsaTra.App
 			StringBuilder sb = new StringBuilder();
 			sb.Append(@"<html><head><title>News</title><style type=""text/css"">body {font-family: Helvetica, Geneva, Arial, SunSans-Regular, sans-serif;color: black;font-size: 9pt;background-color: #" + red + green + blue + " } p { margin-bottom: .7em; margin-top: .1em;}</style></head><body style=\"background-color: #" + red + green + blue + @"; margin: 2px;"">" + "\n" + "\n");
 
-			List<News> al = appdata.GetNewsItems();
+			List<News> newsItems = appdata.GetNewsItems();
 		
 			string format = @"<p><a href=""{0}"" target=""_blank"">{1}</a><br />" + "\n" + @"{2}</p>";
-			if (al != null)
+			if (newsItems != null)
 			{
-				foreach (News item in al)
+				foreach (News item in newsItems)
 				{
 					sb.AppendFormat(format, item.URL.ToString(), item.Title, item.Description);
 				}

@@ -147,7 +147,7 @@ namespace BelsaTra.App
 			doc.Save(localfile);
 		}
 		public int GetSplashDelay() {
-			int result = 2000; //ms
+			int result = Application.DefaultSplashTime; //ms
 			XmlNode n = doc.DocumentElement.SelectSingleNode("/Root/Image");
 			if (n != null)
 				result = Convert.ToInt32(n.SelectSingleNode("Delay").Attributes.GetNamedItem("ms").InnerText);

@@ -181,7 +181,7 @@ namespace BelsaTra.App.Options
                     }
                 }
                 folder = Path.Combine(folder, Path.GetFileName(System.Windows.Forms.Application.ExecutablePath) + ".options.config" );
-                return folder.ToString();
+                return folder;
             }
         }
 
@@ -1383,8 +1383,8 @@ namespace BelsaTra.App.Options
         public void TryParse(string configFilePath)
         {
             bool imageCompressionSpecified = false;
-            bool tagPDFConfig = false;
-            bool dataFormatConfig = false;
+            bool pdfTaggedSpecified = false;
+            bool dataFormatSpecified = false;
             string fileContent = File.ReadAllText(configFilePath);
             var lines = fileContent.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
@@ -2082,13 +2082,13 @@ namespace BelsaTra.App.Options
                             break;
                         // Accessibility
                         case "pdfTagged":
-                            tagPDFConfig = true;
+                            pdfTaggedSpecified = true;
                             pdfTagged = Convert.ToBoolean(fields[1]);
                             break;
                         // Version 2.4.3
                         case "dataFormat":
                             dataFormat = Convert.ToInt32(fields[1]);
-                            dataFormatConfig = true;
+                            dataFormatSpecified = true;
                             break;
                     }
                 }
@@ -2098,12 +2098,12 @@ namespace BelsaTra.App.Options
                 // version 1 might use RealGrayOrBetter
                 pdfaCompression = ImageCompression.GrayOrBetter;
             }
-            if (!tagPDFConfig)
+            if (!pdfTaggedSpecified)
             {
                 pdfTagged = false;
             }
 
-            if (!dataFormatConfig)
+            if (!dataFormatSpecified)
             {
                 dataFormat = 0;
             }
