@@ -75,9 +75,9 @@ namespace BelsaTra.App.Options
 			PictureIcon.BackgroundImage = Properties.Resources.excel_32x32;
 			panel3.BackgroundImageLayout = ImageLayout.Tile;
 			panel3.BackgroundImage = Properties.Resources.options_header_tile_small_20x60;
-			BelsaTra.App.Application instance = BelsaTra.App.Application.Instance;
-			LabelConvertDesc.Text = string.Format(LabelConvertDesc.Text, instance.ProductName);
-			LabelCombineDesc.Text = string.Format(LabelCombineDesc.Text, instance.ProductName);
+			BelsaTra.App.Application app = BelsaTra.App.Application.Instance;
+			LabelConvertDesc.Text = string.Format(LabelConvertDesc.Text, app.ProductName);
+			LabelCombineDesc.Text = string.Format(LabelCombineDesc.Text, app.ProductName);
 			InitializeOptions();
 		}
 
