@@ -4,6 +4,7 @@ using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
+using BelsaTra.App.Util;
 
 namespace BelsaTra.App.Options
 {
@@ -219,11 +220,7 @@ namespace BelsaTra.App.Options
                 try
                 {
                     string optionsFilePath = OptionsPath;
-                    File.WriteAllText(optionsFilePath + ".tmp", ToString());
-                    if (File.Exists(optionsFilePath))
-                        File.Replace(optionsFilePath + ".tmp", optionsFilePath, null);
-                    else
-                        File.Move(optionsFilePath + ".tmp", optionsFilePath);
+                    Utilities.ReplaceFileText(optionsFilePath, ToString());
 
                     if (IsModified)
                         IsModified = false;

@@ -14,6 +14,7 @@ using SolidFramework.Imaging.Plumbing;
 using SolidFramework.Converters;
 using System.Security.Cryptography;
 using System.Threading;
+using BelsaTra.App.Util;
 using SolidFramework.Pdf.Editors.Plumbing;
 using SolidFramework.Model.Pdf.Pages.Plumbing;
 
@@ -1178,16 +1179,7 @@ namespace BelsaTra.App.Options
                 mutex.WaitOne();
                 try
                 {
-                    string optionsPath = OptionsStorage.OptionsPath;
-                    File.WriteAllText(optionsPath + ".tmp", this.ToString());
-                    if (File.Exists(optionsPath))
-                    {
-                        File.Replace(optionsPath + ".tmp", optionsPath, null);
-                    }
-                    else
-                    {
-                        File.Move(optionsPath + ".tmp", optionsPath);
-                    }
+                    Utilities.ReplaceFileText(OptionsStorage.OptionsPath, this.ToString());
                     if (this.IsModified)
                     {
                         this.IsModified = false;

@@ -22,6 +22,18 @@ namespace BelsaTra.App.Util
 		}
 
 		/// <summary>
+		/// Writes the text to path.tmp first, then puts it in place of the file at path, so that a failed write leaves the old file whole.
+		/// </summary>
+		public static void ReplaceFileText(string path, string text)
+		{
+			File.WriteAllText(path + ".tmp", text);
+			if (File.Exists(path))
+				File.Replace(path + ".tmp", path, null);
+			else
+				File.Move(path + ".tmp", path);
+		}
+
+		/// <summary>
 		/// A file size as the user reads it: bytes, KB, MB or GB.
 		/// </summary>
 		public static string ConvertBytesToString(long bytes)
