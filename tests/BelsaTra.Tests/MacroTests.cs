@@ -126,7 +126,7 @@ namespace BelsaTra.Tests
 				ProgramRun.Click(options, 509, 195);
 				ProgramRun.Click(options, 356, 230);
 				ProgramRun.Click(options, 569, 490);
-				ProgramRun.Key(ProgramRun.FindWindow("Fabrikam Macro Editor", 30), "Return");
+				ProgramRun.Key(ProgramRun.FindWindow("Fabrikam Macro Editor", 30, editor), "Return");
 				ProgramRun.Key(ProgramRun.FindWindow("Save As", 30), "m a c r o Return");
 
 				Assert.True(run.WaitForExit(60), run.Output);

@@ -45,11 +45,19 @@ namespace BelsaTra.Tests
 			process.BeginOutputReadLine();
 		}
 
-		/// <summary>The id of the visible window of that exact name, once it shows; null when none shows in time.</summary>
-		public static string FindWindow(string name, int seconds)
+		/// <summary>The id of a visible window of that exact name other than <paramref name="other"/>, once it shows; null when none shows in time.</summary>
+		public static string FindWindow(string name, int seconds, string other = null)
 		{
-			string found = Xdotool("search --sync --onlyvisible --name \"^" + name + "$\"", seconds).Trim();
-			return found.Length == 0 ? null : found.Split('\n')[0];
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			do
+			{
+				foreach (string found in Xdotool("search --sync --onlyvisible --name \"^" + name + "$\"", seconds).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+					if (found != other)
+						return found;
+				System.Threading.Thread.Sleep(200);
+			}
+			while (DateTime.Now < end);
+			return null;
 		}
 
 		/// <summary>Clicks, then gives the program a moment to answer (a drop-down to open, a dialog to close).</summary>
